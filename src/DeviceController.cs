@@ -118,7 +118,7 @@ public sealed class DeviceController
                 {
                     byte[] record = ConfigState.Blobs[ConfigState.Offset];
                     link.SendPacket(0x04, ref record);
-                    ConfigState.Watcher.ReportProgress();
+                    ConfigState.Watcher.ResetNavigation();
                     ConfigState.Offset++;
                     return;
                 }
@@ -153,7 +153,7 @@ public sealed class DeviceController
                     SendFinish();
                     return;
                 }
-                ConfigState.Watcher.ReportProgress();
+                ConfigState.Watcher.ResetNavigation();
                 ConfigState.SetStage(ConfigState.ConfigStage.Done);
                 MessageBox.Show("書き込みが完了しました", "インフォメーション", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -168,7 +168,7 @@ public sealed class DeviceController
                 }
                 ConfigState.Enabled = false;
                 ConfigState.SetStage(ConfigState.ConfigStage.Done);
-                ConfigState.Watcher.NotifyCompleted();
+                ConfigState.Watcher.RefreshDataPanel();
                 return;
 
             default:

@@ -60,7 +60,11 @@ public sealed class MainForm : MetroForm
     {
         if (InvokeRequired)
         {
+            ActionFour<string, string, MessageBoxButtons, MessageBoxIcon> d = ShowMessage;
+            Invoke(d, m, t, b, i);
+            return;
         }
+        MessageBox.Show(m, t, b, i);
     }
 
     public void ShowAlert()
@@ -267,7 +271,7 @@ public sealed class MainForm : MetroForm
             return;
         }
 
-        panel_Config.UpdateAllConfig();
+        panel_Config.init();
     }
 
     public void RefreshNavigation()
@@ -294,6 +298,46 @@ public sealed class MainForm : MetroForm
         PANEL_SteStatus.RefreshProgress();
     }
 
+    /// <summary>
+    /// Once the unit has been read (Ready), the panels show what was read.
+    /// </summary>
+    public void NotifyStageChanged()
+    {
+        if (InvokeRequired)
+        {
+            InvokeAction d = NotifyStageChanged;
+            Invoke(d);
+            return;
+        }
+
+        UpdateTileStates();
+        if (ConfigState.GetStage() == ConfigState.ConfigStage.Ready)
+        {
+            RefreshDataPanel();
+            RefreshNavigation();
+        }
+    }
+
+    /// <summary>
+    /// Ends the link's worker thread, the port scan loop.
+    /// </summary>
+    public void StopTimer()
+    {
+        if (ConfigState.Loader.workerThread != null)
+        {
+            ConfigState.Loader.workerThread.Abort();
+        }
+    }
+
+    public void Disconnect()
+    {
+        if (ConfigState.Loader.port != null)
+        {
+            ConfigState.Loader.port.Close();
+        }
+        ConfigState.Loader.isConnected = false;
+    }
+
     #region "eventMethod"
 
     private void tile_config_Click(object sender, EventArgs e)
@@ -318,6 +362,11 @@ public sealed class MainForm : MetroForm
 
     private void panel_Config_Load(object sender, EventArgs e)
     {
+    }
+
+    private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
+    {
+        ConfigState.Notifier.StopDevice();
     }
 
     #endregion
@@ -484,6 +533,7 @@ public sealed class MainForm : MetroForm
         Style = StringResolver.GetString(2022392675);
         Text = StringResolver.GetString(2022393650);
         Load += MainForm_Load;
+        FormClosing += MainForm_FormClosing;
         ((ISupportInitialize)pictureBox_Logo).EndInit();
         ResumeLayout(false);
         PerformLayout();

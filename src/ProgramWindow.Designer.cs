@@ -56,7 +56,7 @@ public sealed class ProgramWindow : UserControl
     }
     public void RefreshCount()
     {
-        label_present_hex.Text = ConfigState.GetRatio().ToString("yyyy/MM/dd hh:mm");
+        label_present_hex.Text = ConfigState.GetRatio().ToString();
     }
     public void RefreshProgress()
     {
@@ -100,7 +100,7 @@ public sealed class ProgramWindow : UserControl
 
                 if (record.IsValid)
                 {
-                    int pos = ofd.FileName.LastIndexOf('\\');
+                    int pos = ofd.FileName.LastIndexOf(Path.DirectorySeparatorChar);
                     string subLocation = ofd.FileName.Substring(pos, (ofd.FileName.Length - pos));
 
                     string omitMark = "...☆";
@@ -141,6 +141,7 @@ public sealed class ProgramWindow : UserControl
             ConfigState.ResetFlags();
             ConfigState.Offset = 0;
             ConfigState.SetStage(ConfigState.ConfigStage.Writing);
+            ConfigState.Notifier.RunStateMachine();
         }
     }
 

@@ -132,11 +132,11 @@ public sealed class SerialLink
                                 break;
 
                             case 'B':
-                                ConfigState.SetOption(ConfigState.ConfigOption.BootLoader);
+                                ConfigState.SetOption(ConfigState.ConfigOption.Restart);
                                 ConfigState.Notifier.RunStateMachine();
                                 break;
                             case 'A':
-                                ConfigState.SetOption(ConfigState.ConfigOption.Debug);
+                                ConfigState.SetOption(ConfigState.ConfigOption.Full);
                                 ConfigState.Notifier.RunStateMachine();
                                 break;
                             case 'C':
@@ -257,6 +257,9 @@ public sealed class SerialLink
             port.DataReceived += SerialPort_DataReceived;
             ConfigState.ResetFlags();
             ConfigState.SetStage(ConfigState.ConfigStage.Connected);
+            // Reads the unit: the first pass sends Stop, and its replies carry the rest.
+            ConfigState.SetStage(ConfigState.ConfigStage.Connecting);
+            ConfigState.Notifier.RunStateMachine();
         }
         catch
         {
