@@ -1,0 +1,78 @@
+using System;
+using System.Linq;
+using Xunit;
+
+public sealed class ConfigTests : Harness
+{
+    /// <summary>
+    /// Every switch, team and mask differs from its neighbour; each mask has bit 0 set, as the
+    /// save always sets it, and the fourth has its top bit set.
+    /// </summary>
+    private static readonly byte[] Block =
+    {
+        1, 0, 1, 1, 0, 1, 2, 3, 4, 5, 0, 0, 0, 0, 0, 0x25, 1, 0, 0, 0, 0, 0x0B, 0, 1,
+        0, 0, 1, 1, 1, 1, 0x80, 0, 0, 1, 0, 1, 0, 0, 0, 3, 1, 0, 1, 1, 0
+    };
+
+    [Fact]
+    public void PanelSavesTheBlockItLoaded()
+    {
+        ConfigState.Notifier = new DeviceController();
+        for (int team = 0; team < 10; team++)
+        {
+            ConfigState.Counters[team] = 0xFFFFFFFE;
+        }
+        ConfigState.Data.CalcTemp(Block);
+        SettingsPanel panel = new SettingsPanel();
+        panel.init();
+
+        // A V2 unit from 2.1 on takes the whole block, any other the first HeaderLength bytes.
+        ConfigState.SetVersion(ConfigState.ConfigVersion.V2);
+        ConfigState.SetRatio(2.1);
+        Call(panel, "mbAcceptConfig_Click", null, EventArgs.Empty);
+        Assert.Equal(Block, ConfigState.SharedPayload);
+        Assert.Equal(ConfigState.ConfigStage.Saved, ConfigState.GetStage());
+
+        ConfigState.SetVersion(ConfigState.ConfigVersion.Console);
+        Call(panel, "mbAcceptConfig_Click", null, EventArgs.Empty);
+        Assert.Equal(Block.Take(42), ConfigState.SharedPayload);
+    }
+
+    [Fact]
+    public void SaveSetsBitZeroOfAnEmptyList()
+    {
+        ConfigState.Notifier = new DeviceController();
+        SettingsPanel panel = new SettingsPanel();
+        panel.init();
+
+        Call(panel, "mbAcceptConfig_Click", null, EventArgs.Empty);
+
+        foreach (int offset in new[] { 12, 18, 24, 30, 36 })
+        {
+            Assert.Equal(new byte[] { 0, 0, 0, 1 }, ConfigState.SharedPayload.Skip(offset).Take(4));
+        }
+    }
+
+    [Fact]
+    public void CalcTempReadsAShortBlockAsZeroPastItsEnd()
+    {
+        ConfigData data = new ConfigData();
+        data.CalcTemp(Enumerable.Repeat((byte)1, 42).ToArray());
+        Assert.False(data.IsConfigured);
+        Assert.True(data.AdvFlagEight);
+        Assert.False(data.AdvFlagNine);
+        Assert.Equal(0x01010101u, data.FifthUInt);
+
+        data.CalcTemp(Enumerable.Repeat((byte)1, 45).ToArray());
+        Assert.True(data.IsConfigured);
+        Assert.True(data.AdvFlagEleven);
+    }
+
+    [Fact]
+    public void PackWordsIsBigEndianAndDropsAPartWord()
+    {
+        IdleController().PackWords(new byte[] { 0x12, 0x34, 0x56, 0x78, 0x9A, 0xBC, 0xDE, 0xF0, 0x11, 0x22 }, 10);
+
+        Assert.Equal(new uint[] { 0x12345678, 0x9ABCDEF0, 0, 0, 0, 0, 0, 0, 0, 0 }, ConfigState.Counters);
+    }
+}
