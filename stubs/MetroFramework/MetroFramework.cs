@@ -177,7 +177,7 @@ namespace MetroFramework.Controls
     {
         private string style;
 
-        public string Style
+        public new string Style
         {
             get { return style; }
             set { style = value; ForeColor = MetroColors.Get(value); }
