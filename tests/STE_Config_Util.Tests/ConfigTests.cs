@@ -5,13 +5,13 @@ using Xunit;
 public sealed class ConfigTests : Harness
 {
     /// <summary>
-    /// Every switch, team and mask differs from its neighbour; each mask has bit 0 set, as the
-    /// save always sets it, and the fourth has its top bit set.
+    /// The switches alternate in the order saveTeam writes them, the teams and masks all differ,
+    /// each mask has bit 0 set, as the save always sets it, and the fourth has its top bit set.
     /// </summary>
     private static readonly byte[] Block =
     {
-        1, 0, 1, 1, 0, 1, 2, 3, 4, 5, 0, 0, 0, 0, 0, 0x25, 1, 0, 0, 0, 0, 0x0B, 0, 1,
-        0, 0, 1, 1, 1, 1, 0x80, 0, 0, 1, 0, 1, 0, 0, 0, 3, 1, 0, 1, 1, 0
+        1, 0, 1, 0, 1, 1, 2, 3, 4, 5, 0, 0, 0, 0, 0, 0x25, 0, 1, 0, 0, 0, 0x0B, 0, 1,
+        0, 0, 1, 1, 0, 1, 0x80, 0, 0, 1, 0, 1, 0, 0, 0, 3, 0, 1, 0, 1, 0
     };
 
     [Fact]
