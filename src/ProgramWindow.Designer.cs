@@ -106,7 +106,7 @@ public sealed class ProgramWindow : UserControl
                     string omitMark = "...☆";
                     string displayedLocation = ofd.FileName;
                     int headLength = 50 - (subLocation.Length + omitMark.Length);
-                    if (headLength >= 0 && headLength <= ofd.FileName.Length)
+                    if (headLength >= 0 && ofd.FileName.Length > 50)
                     {
                         displayedLocation = ofd.FileName.Substring(0, headLength) + omitMark + subLocation;
                     }
@@ -150,6 +150,10 @@ public sealed class ProgramWindow : UserControl
         if (disposing && (components != null))
         {
             components.Dispose();
+        }
+        if (disposing)
+        {
+            timer.Dispose();
         }
         base.Dispose(disposing);
     }

@@ -230,6 +230,7 @@ public sealed class SerialLink
         {
             port.Dispose();
         }
+        isConnected = false;
         DevicePortScanner owner = new DevicePortScanner(this);
         workerThread = new Thread(() => owner.TryPort(portName));
         workerThread.Start();

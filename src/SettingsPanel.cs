@@ -159,8 +159,8 @@ public sealed class SettingsPanel : UserControl
 		// the save button would flash straight after loading.
 		configChanged = false;
 
-		// Each call adds another Tick handler. A second call would run flick2 twice per tick,
-		// switching the highlight on and off within the same tick.
+		// Removed first, so a second call still leaves one Tick handler.
+		flashTimer.Tick -= new EventHandler(flick2);
 		flashTimer.Tick += new EventHandler(flick2);
 		flashTimer.Interval = 500;
 		flashTimer.Start();
@@ -571,6 +571,10 @@ public sealed class SettingsPanel : UserControl
 		if (disposing && (components != null))
 		{
 			components.Dispose();
+		}
+		if (disposing)
+		{
+			flashTimer.Dispose();
 		}
 		base.Dispose(disposing);
 	}
