@@ -12,8 +12,8 @@ public static class ConfigState
 
     public enum ConfigVersion { Usb, Serial, Debug, Console, Camera, V2, V3 }
 
-    public static DeviceController Notifier;
-    public static SerialLink Loader;
+    public static DeviceController Controller;
+    public static SerialLink Link;
     public static MainForm Watcher;
 
     public static ConfigData Data = new ConfigData();

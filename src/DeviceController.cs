@@ -16,9 +16,9 @@ public sealed class DeviceController
     /// </summary>
     public DeviceController()
     {
-        ConfigState.Notifier = this;
+        ConfigState.Controller = this;
         link = new SerialLink();
-        ConfigState.Loader = link;
+        ConfigState.Link = link;
     }
 
     /// <summary>

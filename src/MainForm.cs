@@ -52,7 +52,7 @@ public sealed class MainForm : MetroForm
         MaximizeBox = false;
 
         // The device controller is created only once the form loads, after Watcher is already set.
-        ConfigState.Notifier = new DeviceController();
+        ConfigState.Controller = new DeviceController();
     }
     #region "外部呼び出しメソッド"
 
@@ -323,19 +323,19 @@ public sealed class MainForm : MetroForm
     /// </summary>
     public void StopTimer()
     {
-        if (ConfigState.Loader.workerThread != null)
+        if (ConfigState.Link.workerThread != null)
         {
-            ConfigState.Loader.workerThread.Abort();
+            ConfigState.Link.workerThread.Abort();
         }
     }
 
     public void Disconnect()
     {
-        if (ConfigState.Loader.port != null)
+        if (ConfigState.Link.port != null)
         {
-            ConfigState.Loader.port.Close();
+            ConfigState.Link.port.Close();
         }
-        ConfigState.Loader.isConnected = false;
+        ConfigState.Link.isConnected = false;
     }
 
     #region "eventMethod"
@@ -366,7 +366,7 @@ public sealed class MainForm : MetroForm
 
     private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
     {
-        ConfigState.Notifier.StopDevice();
+        ConfigState.Controller.StopDevice();
     }
 
     #endregion

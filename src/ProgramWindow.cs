@@ -141,7 +141,7 @@ public sealed class ProgramWindow : UserControl
             ConfigState.ResetFlags();
             ConfigState.Offset = 0;
             ConfigState.SetStage(ConfigState.ConfigStage.Writing);
-            ConfigState.Notifier.RunStateMachine();
+            ConfigState.Controller.RunStateMachine();
         }
     }
 

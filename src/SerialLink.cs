@@ -133,11 +133,11 @@ public sealed class SerialLink
 
                             case 'B':
                                 ConfigState.SetOption(ConfigState.ConfigOption.Restart);
-                                ConfigState.Notifier.RunStateMachine();
+                                ConfigState.Controller.RunStateMachine();
                                 break;
                             case 'A':
                                 ConfigState.SetOption(ConfigState.ConfigOption.Full);
-                                ConfigState.Notifier.RunStateMachine();
+                                ConfigState.Controller.RunStateMachine();
                                 break;
                             case 'C':
                                 ConfigState.Dirty = true;
@@ -147,34 +147,34 @@ public sealed class SerialLink
                                 // fraction. For example, 3,5 gives 3.05, 3,50 gives 3.5, and 3,125
                                 // gives 3.125.
                                 ConfigState.SetRatio(figures + turned / (turned >= 100 ? 1000 : 100));
-                                ConfigState.Notifier.RunStateMachine();
+                                ConfigState.Controller.RunStateMachine();
                                 break;
                             case 'E':
                                 ConfigState.Locked = true;
                                 ConfigState.Data.CalcTemp(Rbuf);
-                                ConfigState.Notifier.RunStateMachine();
+                                ConfigState.Controller.RunStateMachine();
                                 break;
                             case 'F':
                                 ConfigState.Suspended = true;
-                                ConfigState.Notifier.PackWords(Rbuf, size);
-                                ConfigState.Notifier.RunStateMachine();
+                                ConfigState.Controller.PackWords(Rbuf, size);
+                                ConfigState.Controller.RunStateMachine();
                                 break;
                             case 'I':
-                                ConfigState.Notifier.RunStateMachine();
+                                ConfigState.Controller.RunStateMachine();
                                 break;
                             case 'J':
                                 ConfigState.Enabled = true;
-                                ConfigState.Notifier.RunStateMachine();
+                                ConfigState.Controller.RunStateMachine();
                                 break;
                             case 'K':
-                                ConfigState.Notifier.RunStateMachine();
+                                ConfigState.Controller.RunStateMachine();
                                 break;
                             case '\u00fc':
                                 System.Console.WriteLine(StringResolver.GetString(2022393738));
                                 break;
                             case 'N':
                                 ConfigState.Pending = true;
-                                ConfigState.Notifier.RunStateMachine();
+                                ConfigState.Controller.RunStateMachine();
                                 break;
                             case 'O':
                                 System.Console.WriteLine(StringResolver.GetString(2022393774));
@@ -260,7 +260,7 @@ public sealed class SerialLink
             ConfigState.SetStage(ConfigState.ConfigStage.Connected);
             // Reads the unit: the first pass sends Stop, and its replies carry the rest.
             ConfigState.SetStage(ConfigState.ConfigStage.Connecting);
-            ConfigState.Notifier.RunStateMachine();
+            ConfigState.Controller.RunStateMachine();
         }
         catch
         {

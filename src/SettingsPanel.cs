@@ -321,7 +321,7 @@ public sealed class SettingsPanel : UserControl
 		// The stage is set to Saved before the notifier runs, so whatever the notifier triggers
 		// already sees the new payload and stage.
 		ConfigState.SetStage(ConfigState.ConfigStage.Saved);
-		ConfigState.Notifier.SendConfigBlock();
+		ConfigState.Controller.SendConfigBlock();
 	}
 
 	/// <summary>

@@ -16,7 +16,7 @@ public static class SerialEvents
     }
 
     /// <summary>
-    /// Starts a background thread that raises DataReceived on ConfigState.Loader.port whenever
+    /// Starts a background thread that raises DataReceived on ConfigState.Link.port whenever
     /// bytes are waiting.
     /// </summary>
     public static void Start()
@@ -27,7 +27,7 @@ public static class SerialEvents
         {
             while (true)
             {
-                SerialPort port = ConfigState.Loader == null ? null : ConfigState.Loader.port;
+                SerialPort port = ConfigState.Link == null ? null : ConfigState.Link.port;
                 try
                 {
                     if (port != null && port.IsOpen && port.BytesToRead > 0)

@@ -17,7 +17,7 @@ public sealed class ConfigTests : Harness
     [Fact]
     public void PanelSavesTheBlockItLoaded()
     {
-        ConfigState.Notifier = new DeviceController();
+        ConfigState.Controller = new DeviceController();
         for (int team = 0; team < 10; team++)
         {
             ConfigState.Counters[team] = 0xFFFFFFFE;
@@ -41,7 +41,7 @@ public sealed class ConfigTests : Harness
     [Fact]
     public void SaveSetsBitZeroOfAnEmptyList()
     {
-        ConfigState.Notifier = new DeviceController();
+        ConfigState.Controller = new DeviceController();
         SettingsPanel panel = new SettingsPanel();
         panel.init();
 

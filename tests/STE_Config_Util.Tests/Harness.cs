@@ -23,7 +23,7 @@ public abstract class Harness : IDisposable
 
     public void Dispose()
     {
-        SerialLink link = ConfigState.Loader;
+        SerialLink link = ConfigState.Link;
         if (link != null && link.workerThread != null)
         {
             link.workerThread.Abort();
@@ -38,8 +38,8 @@ public abstract class Harness : IDisposable
     private static void Reset()
     {
         ConfigState.Watcher = null;
-        ConfigState.Loader = null;
-        ConfigState.Notifier = null;
+        ConfigState.Link = null;
+        ConfigState.Controller = null;
         ConfigState.Data = new ConfigData();
         ConfigState.Counters = new uint[10];
         ConfigState.Blobs = new List<byte[]>();

@@ -14,7 +14,7 @@ public sealed class LinkTests : Harness
     [Fact]
     public void ParseByteActsOnFramesWithAGoodChecksum()
     {
-        ConfigState.Notifier = IdleController();
+        ConfigState.Controller = IdleController();
 
         Feed(Parser, 0xBB, 0x44, 0xC4, 0x00, 0x02, 0x43, 0x03, 0x05, 0xB5);
         Assert.Equal(3.05, ConfigState.GetRatio(), 6);
@@ -29,7 +29,7 @@ public sealed class LinkTests : Harness
     [Fact]
     public void ParseByteDropsABadChecksumAndHuntsForTheHeader()
     {
-        ConfigState.Notifier = IdleController();
+        ConfigState.Controller = IdleController();
 
         Feed(Parser, 0xBB, 0x44, 0xC4, 0x00, 0x00, 0x4A, 0xB7);
         Feed(Parser, 0x00, 0xBB, 0x44, 0x00, 0x4A, 0xB6, 0xBB, 0xC4);
@@ -49,9 +49,9 @@ public sealed class LinkTests : Harness
         {
             new DeviceController();
 
-            Assert.True(Pump(() => ConfigState.Loader.isConnected && unit.Got.Contains("FC"), 20));
+            Assert.True(Pump(() => ConfigState.Link.isConnected && unit.Got.Contains("FC"), 20));
             Assert.Equal(version, ConfigState.GetVersion());
-            Assert.Equal(unit.Link, ConfigState.Loader.port.PortName);
+            Assert.Equal(unit.Link, ConfigState.Link.port.PortName);
             Assert.Equal(new[] { "FA", "FC" }, unit.Got.Take(2));
         }
     }

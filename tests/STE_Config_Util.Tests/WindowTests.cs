@@ -21,7 +21,7 @@ public sealed class WindowTests : Harness
         Assert.Equal(4, tiles.Length);
         Assert.Equal(2, tiles.Count(t => t.Visible));
         Assert.Equal(ConfigState.ConfigStage.Disconnected, ConfigState.GetStage());
-        System.Threading.Thread scan = ConfigState.Loader.workerThread;
+        System.Threading.Thread scan = ConfigState.Link.workerThread;
         Assert.True(scan.IsAlive);
 
         form.Close();
