@@ -19,33 +19,34 @@ public static class ConfigState
     public static ConfigData Data = new ConfigData();
 
     /// <summary>
-    /// One word a team, filled by PackWords from the unit's 40-byte 'F' reply.
+    /// The buttons each team offers, one mask a team, filled by PackWords from the unit's 40-byte
+    /// 'F' reply.
     /// </summary>
-    public static uint[] Counters = new uint[10];
+    public static uint[] TeamButtons = new uint[10];
 
     /// <summary>
-    /// The HEX file's records, sent one a pass from Offset on.
+    /// The HEX file's records, sent one a pass from RecordIndex on.
     /// </summary>
-    public static List<byte[]> Blobs = new List<byte[]>();
-    public static int Offset;
+    public static List<byte[]> Records = new List<byte[]>();
+    public static int RecordIndex;
 
     /// <summary>
     /// A field, since SendConfigBlock passes it by ref.
     /// </summary>
-    public static byte[] SharedPayload;
+    public static byte[] ConfigBlock;
 
     public static bool Initialized;
-    public static bool Dirty;
-    public static bool Locked;
-    public static bool Suspended;
-    public static bool Verified;
-    public static bool Pending;
-    public static bool Enabled;
+    public static bool VersionRead;
+    public static bool ConfigRead;
+    public static bool TeamButtonsRead;
+    public static bool RecordsSent;
+    public static bool DataEnded;
+    public static bool WaitDone;
 
     private static ConfigStage stage;
     private static ConfigOption option;
     private static ConfigVersion version;
-    private static double ratio;
+    private static double firmwareVersion;
 
     public static ConfigStage GetStage()
     {
@@ -89,14 +90,14 @@ public static class ConfigState
     /// <summary>
     /// The unit's version from its 'C' reply, e.g. 3.05.
     /// </summary>
-    public static double GetRatio()
+    public static double GetFirmwareVersion()
     {
-        return ratio;
+        return firmwareVersion;
     }
 
-    public static void SetRatio(double value)
+    public static void SetFirmwareVersion(double value)
     {
-        ratio = value;
+        firmwareVersion = value;
     }
 
     /// <summary>
@@ -105,11 +106,11 @@ public static class ConfigState
     /// </summary>
     public static void ResetFlags()
     {
-        Dirty = false;
-        Locked = false;
-        Suspended = false;
-        Verified = false;
-        Pending = false;
-        Enabled = false;
+        VersionRead = false;
+        ConfigRead = false;
+        TeamButtonsRead = false;
+        RecordsSent = false;
+        DataEnded = false;
+        WaitDone = false;
     }
 }

@@ -22,15 +22,16 @@ public sealed class DeviceController
     }
 
     /// <summary>
-    /// With Dirty, Suspended and Locked cleared, the next Full pass starts again from SendPrepare.
+    /// With VersionRead, TeamButtonsRead and ConfigRead cleared, the next Full pass starts again
+    /// from SendVersionRequest.
     /// </summary>
     public void ResetState()
     {
         ConfigState.SetOption(ConfigState.ConfigOption.None);
         ConfigState.Initialized = false;
-        ConfigState.Dirty = false;
-        ConfigState.Locked = false;
-        ConfigState.Suspended = false;
+        ConfigState.VersionRead = false;
+        ConfigState.ConfigRead = false;
+        ConfigState.TeamButtonsRead = false;
     }
 
     public void StopDevice()
@@ -72,21 +73,21 @@ public sealed class DeviceController
                         SendStop();
                         return;
                     // Each flag is set outside this method. Until it is, the same command is sent
-                    // again on every pass, which keeps the order Prepare, Verify, Finish.
+                    // again on every pass, which keeps the order version, team buttons, config.
                     case ConfigState.ConfigOption.Full:
-                        if (!ConfigState.Dirty)
+                        if (!ConfigState.VersionRead)
                         {
-                            SendPrepare();
+                            SendVersionRequest();
                             return;
                         }
-                        if (!ConfigState.Suspended)
+                        if (!ConfigState.TeamButtonsRead)
                         {
-                            SendVerify();
+                            SendTeamButtonsRequest();
                             return;
                         }
-                        if (!ConfigState.Locked)
+                        if (!ConfigState.ConfigRead)
                         {
-                            SendFinish();
+                            SendConfigRequest();
                             return;
                         }
                         // Once all three flags are set, a configured unit goes to Done and any
@@ -103,29 +104,29 @@ public sealed class DeviceController
                 }
 
             case ConfigState.ConfigStage.Writing:
-                // Unless restarting, each pass sends the begin sequence and returns until Verified
-                // is set, so no record goes out before that.
-                if (ConfigState.GetOption() != ConfigState.ConfigOption.Restart && !ConfigState.Verified)
+                // Unless restarting, each pass sends the begin sequence and returns until
+                // RecordsSent is set, so no record goes out before that.
+                if (ConfigState.GetOption() != ConfigState.ConfigOption.Restart && !ConfigState.RecordsSent)
                 {
                     SendBegin();
                     Pause(1000);
                     SendStop();
                     return;
                 }
-                // One record goes out per pass. Offset moves on only after the packet is sent and
-                // progress is reported.
-                if (ConfigState.Offset < ConfigState.Blobs.Count)
+                // One record goes out per pass. RecordIndex moves on only after the packet is sent
+                // and progress is reported.
+                if (ConfigState.RecordIndex < ConfigState.Records.Count)
                 {
-                    byte[] record = ConfigState.Blobs[ConfigState.Offset];
+                    byte[] record = ConfigState.Records[ConfigState.RecordIndex];
                     link.SendPacket(0x04, ref record);
                     ConfigState.Watcher.ResetNavigation();
-                    ConfigState.Offset++;
+                    ConfigState.RecordIndex++;
                     return;
                 }
-                // After the last record, Verified stays true, so later passes of this write skip
+                // After the last record, RecordsSent stays true, so later passes of this write skip
                 // the begin sequence.
-                ConfigState.Verified = true;
-                if (!ConfigState.Pending)
+                ConfigState.RecordsSent = true;
+                if (!ConfigState.DataEnded)
                 {
                     SendEndData();
                     return;
@@ -137,20 +138,20 @@ public sealed class DeviceController
                     SendStop();
                     return;
                 }
-                // Same Prepare, Verify, Finish order as the Full option in Connecting.
-                if (!ConfigState.Dirty)
+                // Same version, team buttons, config order as the Full option in Connecting.
+                if (!ConfigState.VersionRead)
                 {
-                    SendPrepare();
+                    SendVersionRequest();
                     return;
                 }
-                if (!ConfigState.Suspended)
+                if (!ConfigState.TeamButtonsRead)
                 {
-                    SendVerify();
+                    SendTeamButtonsRequest();
                     return;
                 }
-                if (!ConfigState.Locked)
+                if (!ConfigState.ConfigRead)
                 {
-                    SendFinish();
+                    SendConfigRequest();
                     return;
                 }
                 ConfigState.Watcher.ResetNavigation();
@@ -161,12 +162,12 @@ public sealed class DeviceController
             case ConfigState.ConfigStage.Waiting:
                 // SendWait repeats on every pass until Enabled is set elsewhere. Enabled is then
                 // cleared so the next wait starts over.
-                if (!ConfigState.Enabled)
+                if (!ConfigState.WaitDone)
                 {
                     SendWait();
                     return;
                 }
-                ConfigState.Enabled = false;
+                ConfigState.WaitDone = false;
                 ConfigState.SetStage(ConfigState.ConfigStage.Done);
                 ConfigState.Watcher.RefreshDataPanel();
                 return;
@@ -177,8 +178,8 @@ public sealed class DeviceController
     }
 
     /// <summary>
-    /// Packs bytes big-endian into Counters, e.g. 12 34 56 78 becomes 0x12345678. Bits are ORed
-    /// into the existing values, so counters must start at zero. Bytes past the last whole word are
+    /// Packs bytes big-endian into TeamButtons, e.g. 12 34 56 78 becomes 0x12345678. Bits are ORed
+    /// into the existing values, so the masks must start at zero. Bytes past the last whole word are
     /// dropped, e.g. length 10 fills two words.
     /// </summary>
     public void PackWords(byte[] data, int length)
@@ -187,7 +188,7 @@ public sealed class DeviceController
         {
             for (int index = 0; index < 4; index++)
             {
-                ConfigState.Counters[word] |= (uint)data[word * 4 + index] << (3 - index) * 8;
+                ConfigState.TeamButtons[word] |= (uint)data[word * 4 + index] << (3 - index) * 8;
             }
         }
     }
@@ -197,7 +198,7 @@ public sealed class DeviceController
         link.SendCommand(0xFC);
     }
 
-    public void SendPrepare()
+    public void SendVersionRequest()
     {
         link.SendCommand(0xFE);
     }
@@ -207,12 +208,12 @@ public sealed class DeviceController
         link.SendCommand(0xFD);
     }
 
-    public void SendFinish()
+    public void SendConfigRequest()
     {
         link.SendCommand(0xFF);
     }
 
-    public void SendVerify()
+    public void SendTeamButtonsRequest()
     {
         link.SendCommand(0xF7);
     }
@@ -257,7 +258,7 @@ public sealed class DeviceController
     /// </summary>
     public void SendConfigBlock()
     {
-        link.SendPacket(0xF6, ref ConfigState.SharedPayload);
+        link.SendPacket(0xF6, ref ConfigState.ConfigBlock);
     }
 
     /// <summary>

@@ -56,7 +56,7 @@ public sealed class ProgramWindow : UserControl
     }
     public void RefreshCount()
     {
-        label_present_hex.Text = ConfigState.GetRatio().ToString();
+        label_present_hex.Text = ConfigState.GetFirmwareVersion().ToString();
     }
     public void RefreshProgress()
     {
@@ -67,7 +67,7 @@ public sealed class ProgramWindow : UserControl
         }
         else
         {
-            this.progressBar.Value = (int)((double)ConfigState.Offset / (double)ConfigState.Blobs.Count * 100);
+            this.progressBar.Value = (int)((double)ConfigState.RecordIndex / (double)ConfigState.Records.Count * 100);
 
             this.progress_percent.Text = this.progressBar.Value.ToString() + "％";
             Console.WriteLine(this.progressBar.Value.ToString() + "％");
@@ -95,8 +95,8 @@ public sealed class ProgramWindow : UserControl
             {
                 RecordFile record = new RecordFile(rs);
 
-                ConfigState.Blobs = record.Records;
-                ConfigState.Offset = 0;
+                ConfigState.Records = record.Records;
+                ConfigState.RecordIndex = 0;
 
                 if (record.IsValid)
                 {
@@ -139,7 +139,7 @@ public sealed class ProgramWindow : UserControl
         {
             button_write.Enabled = false;
             ConfigState.ResetFlags();
-            ConfigState.Offset = 0;
+            ConfigState.RecordIndex = 0;
             ConfigState.SetStage(ConfigState.ConfigStage.Writing);
             ConfigState.Controller.RunStateMachine();
         }

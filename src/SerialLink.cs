@@ -140,22 +140,22 @@ public sealed class SerialLink
                                 ConfigState.Controller.RunStateMachine();
                                 break;
                             case 'C':
-                                ConfigState.Dirty = true;
+                                ConfigState.VersionRead = true;
                                 double figures = (int)Rbuf[0];
                                 double turned = (int)Rbuf[1];
                                 // The first byte is the whole part and the second byte the
                                 // fraction. For example, 3,5 gives 3.05, 3,50 gives 3.5, and 3,125
                                 // gives 3.125.
-                                ConfigState.SetRatio(figures + turned / (turned >= 100 ? 1000 : 100));
+                                ConfigState.SetFirmwareVersion(figures + turned / (turned >= 100 ? 1000 : 100));
                                 ConfigState.Controller.RunStateMachine();
                                 break;
                             case 'E':
-                                ConfigState.Locked = true;
+                                ConfigState.ConfigRead = true;
                                 ConfigState.Data.CalcTemp(Rbuf);
                                 ConfigState.Controller.RunStateMachine();
                                 break;
                             case 'F':
-                                ConfigState.Suspended = true;
+                                ConfigState.TeamButtonsRead = true;
                                 ConfigState.Controller.PackWords(Rbuf, size);
                                 ConfigState.Controller.RunStateMachine();
                                 break;
@@ -163,7 +163,7 @@ public sealed class SerialLink
                                 ConfigState.Controller.RunStateMachine();
                                 break;
                             case 'J':
-                                ConfigState.Enabled = true;
+                                ConfigState.WaitDone = true;
                                 ConfigState.Controller.RunStateMachine();
                                 break;
                             case 'K':
@@ -173,7 +173,7 @@ public sealed class SerialLink
                                 System.Console.WriteLine(StringResolver.GetString(2022393738));
                                 break;
                             case 'N':
-                                ConfigState.Pending = true;
+                                ConfigState.DataEnded = true;
                                 ConfigState.Controller.RunStateMachine();
                                 break;
                             case 'O':

@@ -123,7 +123,7 @@ public sealed class SettingsPanel : UserControl
 		loadTeam(cob_attr_skill_buttons);
 
 		// Each assignment fires SelectedIndexChanged, which rebuilds that tab's checklist from
-		// Counters and the stored mask.
+		// TeamButtons and the stored mask.
 		GeneralSelector.SelectedIndex = ConfigState.Data.LevelCode;
 		cob_attr_hpset.SelectedIndex = ConfigState.Data.ModeCode;
 		cob_attr_mpset.SelectedIndex = ConfigState.Data.ExtendedCount;
@@ -300,14 +300,14 @@ public sealed class SettingsPanel : UserControl
 		dataBuffer[conp.AdvFlagElevenOffset] = Convert.ToByte(cb_attr_equip.Checked);
 		dataBuffer[conp.AdvFlagTwelveOffset] = Convert.ToByte(cbAutoRelink.Checked);
 		
-		// Only V2 with ratio 2.1 or more, or V3 with ratio 3.1 or more, receives the whole
+		// Only V2 with firmware 2.1 or more, or V3 with firmware 3.1 or more, receives the whole
 		// TableOffset-sized block. Every other version gets just the first HeaderLength bytes.
 		if (
-			( ConfigState.GetVersion() == ConfigState.ConfigVersion.V2 && ConfigState.GetRatio() >= 2.1 ) || 
-			( ConfigState.GetVersion() == ConfigState.ConfigVersion.V3 && ConfigState.GetRatio() >= 3.1 ) 
+			( ConfigState.GetVersion() == ConfigState.ConfigVersion.V2 && ConfigState.GetFirmwareVersion() >= 2.1 ) || 
+			( ConfigState.GetVersion() == ConfigState.ConfigVersion.V3 && ConfigState.GetFirmwareVersion() >= 3.1 ) 
 			)
 		{
-			ConfigState.SharedPayload = dataBuffer;
+			ConfigState.ConfigBlock = dataBuffer;
 		}
 		else
 		{
@@ -316,7 +316,7 @@ public sealed class SettingsPanel : UserControl
 			byte[] array = new byte[conp.HeaderLength];
 
 			Buffer.BlockCopy(dataBuffer, 0, array, 0, conp.HeaderLength);
-			ConfigState.SharedPayload = array;
+			ConfigState.ConfigBlock = array;
 		}
 		// The stage is set to Saved before the notifier runs, so whatever the notifier triggers
 		// already sees the new payload and stage.
@@ -425,35 +425,35 @@ public sealed class SettingsPanel : UserControl
 	{
 		configChanged = true;
 
-		loadTeam(clb_attr_skill_buttons, ConfigState.Counters[GeneralSelector.SelectedIndex], ConfigState.Data.FirstUInt);
+		loadTeam(clb_attr_skill_buttons, ConfigState.TeamButtons[GeneralSelector.SelectedIndex], ConfigState.Data.FirstUInt);
 	}
 
 	private void cob_attr_hpset_SelectedIndexChanged(object sender, EventArgs e)
 	{
 		configChanged = true;
 
-		loadTeam(clb_attr_role_buttons, ConfigState.Counters[cob_attr_hpset.SelectedIndex], ConfigState.Data.SecondUInt);
+		loadTeam(clb_attr_role_buttons, ConfigState.TeamButtons[cob_attr_hpset.SelectedIndex], ConfigState.Data.SecondUInt);
 	}
 
 	private void cob_attr_mpset_SelectedIndexChanged(object sender, EventArgs e)
 	{
 		configChanged = true;
 
-		loadTeam(clb_attr_fun_buttons, ConfigState.Counters[cob_attr_mpset.SelectedIndex], ConfigState.Data.ExtendedUInt);
+		loadTeam(clb_attr_fun_buttons, ConfigState.TeamButtons[cob_attr_mpset.SelectedIndex], ConfigState.Data.ExtendedUInt);
 	}
 
 	private void cob_attr_petset_SelectedIndexChanged(object sender, EventArgs e)
 	{
 		configChanged = true;
 
-		loadTeam(clb_attr_primary, ConfigState.Counters[cob_attr_petset.SelectedIndex], ConfigState.Data.FourthUInt);
+		loadTeam(clb_attr_primary, ConfigState.TeamButtons[cob_attr_petset.SelectedIndex], ConfigState.Data.FourthUInt);
 	}
 
 	private void cob_attr_skill_buttons_SelectedIndexChanged(object sender, EventArgs e)
 	{
 		configChanged = true;
 
-		loadTeam(clb_attr_support, ConfigState.Counters[cob_attr_skill_buttons.SelectedIndex], ConfigState.Data.FifthUInt);
+		loadTeam(clb_attr_support, ConfigState.TeamButtons[cob_attr_skill_buttons.SelectedIndex], ConfigState.Data.FifthUInt);
 	}
 	#endregion
 

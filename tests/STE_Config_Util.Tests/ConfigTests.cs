@@ -20,7 +20,7 @@ public sealed class ConfigTests : Harness
         ConfigState.Controller = new DeviceController();
         for (int team = 0; team < 10; team++)
         {
-            ConfigState.Counters[team] = 0xFFFFFFFE;
+            ConfigState.TeamButtons[team] = 0xFFFFFFFE;
         }
         ConfigState.Data.CalcTemp(Block);
         SettingsPanel panel = new SettingsPanel();
@@ -28,14 +28,14 @@ public sealed class ConfigTests : Harness
 
         // A V2 unit from 2.1 on takes the whole block, any other the first HeaderLength bytes.
         ConfigState.SetVersion(ConfigState.ConfigVersion.V2);
-        ConfigState.SetRatio(2.1);
+        ConfigState.SetFirmwareVersion(2.1);
         Call(panel, "mbAcceptConfig_Click", null, EventArgs.Empty);
-        Assert.Equal(Block, ConfigState.SharedPayload);
+        Assert.Equal(Block, ConfigState.ConfigBlock);
         Assert.Equal(ConfigState.ConfigStage.Saved, ConfigState.GetStage());
 
         ConfigState.SetVersion(ConfigState.ConfigVersion.Console);
         Call(panel, "mbAcceptConfig_Click", null, EventArgs.Empty);
-        Assert.Equal(Block.Take(42), ConfigState.SharedPayload);
+        Assert.Equal(Block.Take(42), ConfigState.ConfigBlock);
     }
 
     [Fact]
@@ -49,7 +49,7 @@ public sealed class ConfigTests : Harness
 
         foreach (int offset in new[] { 12, 18, 24, 30, 36 })
         {
-            Assert.Equal(new byte[] { 0, 0, 0, 1 }, ConfigState.SharedPayload.Skip(offset).Take(4));
+            Assert.Equal(new byte[] { 0, 0, 0, 1 }, ConfigState.ConfigBlock.Skip(offset).Take(4));
         }
     }
 
@@ -73,6 +73,6 @@ public sealed class ConfigTests : Harness
     {
         IdleController().PackWords(new byte[] { 0x12, 0x34, 0x56, 0x78, 0x9A, 0xBC, 0xDE, 0xF0, 0x11, 0x22 }, 10);
 
-        Assert.Equal(new uint[] { 0x12345678, 0x9ABCDEF0, 0, 0, 0, 0, 0, 0, 0, 0 }, ConfigState.Counters);
+        Assert.Equal(new uint[] { 0x12345678, 0x9ABCDEF0, 0, 0, 0, 0, 0, 0, 0, 0 }, ConfigState.TeamButtons);
     }
 }

@@ -41,15 +41,15 @@ public abstract class Harness : IDisposable
         ConfigState.Link = null;
         ConfigState.Controller = null;
         ConfigState.Data = new ConfigData();
-        ConfigState.Counters = new uint[10];
-        ConfigState.Blobs = new List<byte[]>();
-        ConfigState.Offset = 0;
-        ConfigState.SharedPayload = null;
+        ConfigState.TeamButtons = new uint[10];
+        ConfigState.Records = new List<byte[]>();
+        ConfigState.RecordIndex = 0;
+        ConfigState.ConfigBlock = null;
         ConfigState.ResetFlags();
         ConfigState.SetStage(ConfigState.ConfigStage.Idle);
         ConfigState.SetOption(ConfigState.ConfigOption.None);
         ConfigState.SetVersion(ConfigState.ConfigVersion.Usb);
-        ConfigState.SetRatio(0);
+        ConfigState.SetFirmwareVersion(0);
         typeof(SerialLink).GetField("status", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, 0);
     }
 

@@ -17,13 +17,13 @@ public sealed class LinkTests : Harness
         ConfigState.Controller = IdleController();
 
         Feed(Parser, 0xBB, 0x44, 0xC4, 0x00, 0x02, 0x43, 0x03, 0x05, 0xB5);
-        Assert.Equal(3.05, ConfigState.GetRatio(), 6);
-        Assert.True(ConfigState.Dirty);
+        Assert.Equal(3.05, ConfigState.GetFirmwareVersion(), 6);
+        Assert.True(ConfigState.VersionRead);
         Feed(Parser, 0xBB, 0x44, 0xC4, 0x00, 0x02, 0x43, 0x03, 0x7D, 0x3D);
-        Assert.Equal(3.125, ConfigState.GetRatio(), 6);
+        Assert.Equal(3.125, ConfigState.GetFirmwareVersion(), 6);
 
         Feed(Parser, 0xBB, 0x44, 0xC4, 0x00, 0x00, 0x4A, 0xB6);
-        Assert.True(ConfigState.Enabled);
+        Assert.True(ConfigState.WaitDone);
     }
 
     [Fact]
@@ -33,11 +33,11 @@ public sealed class LinkTests : Harness
 
         Feed(Parser, 0xBB, 0x44, 0xC4, 0x00, 0x00, 0x4A, 0xB7);
         Feed(Parser, 0x00, 0xBB, 0x44, 0x00, 0x4A, 0xB6, 0xBB, 0xC4);
-        Assert.False(ConfigState.Enabled);
+        Assert.False(ConfigState.WaitDone);
 
         Feed(Parser, 0x12, 0xBB, 0x44, 0xC4, 0x00, 0x00, 0x4E, 0xB2);
-        Assert.True(ConfigState.Pending);
-        Assert.False(ConfigState.Enabled);
+        Assert.True(ConfigState.DataEnded);
+        Assert.False(ConfigState.WaitDone);
     }
 
     [Theory]
@@ -79,9 +79,9 @@ public sealed class LinkTests : Harness
         {
             MainForm form = Connect();
             Assert.Equal(new[] { "FA", "FC", "FE", "F7", "FF" }, unit.Got);
-            Assert.Equal(3.05, ConfigState.GetRatio(), 6);
-            Assert.Equal(0x0Eu, ConfigState.Counters[0]);
-            Assert.Equal(0x1FFEu, ConfigState.Counters[9]);
+            Assert.Equal(3.05, ConfigState.GetFirmwareVersion(), 6);
+            Assert.Equal(0x0Eu, ConfigState.TeamButtons[0]);
+            Assert.Equal(0x1FFEu, ConfigState.TeamButtons[9]);
             Assert.True(Get<MetroTile>(form, "tile_ConnectMenu").Enabled);
             Assert.True(Get<MetroTile>(form, "tile_update").Enabled);
             Assert.Equal("3.05", Get<Label>(Get<ProgramWindow>(form, "PANEL_SteStatus"), "label_present_hex").Text);
@@ -107,7 +107,7 @@ public sealed class LinkTests : Harness
         using (MessageBoxCloser boxes = new MessageBoxCloser())
         {
             MainForm form = Connect();
-            ConfigState.Blobs = new List<byte[]> { new byte[] { 1, 2, 3 }, new byte[] { 4, 5 }, new byte[] { 6 } };
+            ConfigState.Records = new List<byte[]> { new byte[] { 1, 2, 3 }, new byte[] { 4, 5 }, new byte[] { 6 } };
             ProgramWindow window = Get<ProgramWindow>(form, "PANEL_SteStatus");
             Console.SetOut(printed);
             try
