@@ -36,7 +36,7 @@ public sealed class DeviceController
 
     public void StopDevice()
     {
-        ConfigState.Watcher.StopTimer();
+        ConfigState.Watcher.StopWorker();
         ConfigState.Watcher.Disconnect();
     }
 
@@ -119,7 +119,7 @@ public sealed class DeviceController
                 {
                     byte[] record = ConfigState.Records[ConfigState.RecordIndex];
                     link.SendPacket(0x04, ref record);
-                    ConfigState.Watcher.ResetNavigation();
+                    ConfigState.Watcher.RefreshProgress();
                     ConfigState.RecordIndex++;
                     return;
                 }
@@ -154,7 +154,7 @@ public sealed class DeviceController
                     SendConfigRequest();
                     return;
                 }
-                ConfigState.Watcher.ResetNavigation();
+                ConfigState.Watcher.RefreshProgress();
                 ConfigState.SetStage(ConfigState.ConfigStage.Done);
                 MessageBox.Show("書き込みが完了しました", "インフォメーション", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -169,7 +169,7 @@ public sealed class DeviceController
                 }
                 ConfigState.WaitDone = false;
                 ConfigState.SetStage(ConfigState.ConfigStage.Done);
-                ConfigState.Watcher.RefreshDataPanel();
+                ConfigState.Watcher.RefreshConfigPanel();
                 return;
 
             default:

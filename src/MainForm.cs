@@ -56,15 +56,15 @@ public sealed class MainForm : MetroForm
     }
     #region "外部呼び出しメソッド"
 
-    public void ShowMessage(string m, string t, MessageBoxButtons b, MessageBoxIcon i)
+    public void ShowMessage(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
     {
         if (InvokeRequired)
         {
             ActionFour<string, string, MessageBoxButtons, MessageBoxIcon> d = ShowMessage;
-            Invoke(d, m, t, b, i);
+            Invoke(d, text, caption, buttons, icon);
             return;
         }
-        MessageBox.Show(m, t, b, i);
+        MessageBox.Show(text, caption, buttons, icon);
     }
 
     public void ShowAlert()
@@ -91,13 +91,13 @@ public sealed class MainForm : MetroForm
         switch (ConfigState.GetVersion())
         {
             case ConfigState.ConfigVersion.Usb:
-                ShowSettingsPanel();
+                ShowUsbPanel();
                 break;
             case ConfigState.ConfigVersion.Serial:
-                ShowHomePanel();
+                ShowDummyConPanel();
                 break;
             case ConfigState.ConfigVersion.Debug:
-                ShowHelpPanel();
+                ShowSerialPanel();
                 break;
         }
     }
@@ -106,11 +106,11 @@ public sealed class MainForm : MetroForm
     /// The five content panels share one location, so each Show method hides the other four and
     /// shows one. Invoke is synchronous, so the calling thread waits until the change is applied.
     /// </summary>
-    public void ShowSettingsPanel()
+    public void ShowUsbPanel()
     {
         if (InvokeRequired)
         {
-            InvokeAction d = ShowSettingsPanel;
+            InvokeAction d = ShowUsbPanel;
             Invoke(d);
             return;
         }
@@ -122,11 +122,11 @@ public sealed class MainForm : MetroForm
         PANEL_SteStatus.Visible = false;
     }
 
-    public void ShowHomePanel()
+    public void ShowDummyConPanel()
     {
         if (InvokeRequired)
         {
-            InvokeAction d = ShowHomePanel;
+            InvokeAction d = ShowDummyConPanel;
             Invoke(d);
             return;
         }
@@ -138,11 +138,11 @@ public sealed class MainForm : MetroForm
         PANEL_SteStatus.Visible = false;
     }
 
-    public void ShowHelpPanel()
+    public void ShowSerialPanel()
     {
         if (InvokeRequired)
         {
-            InvokeAction d = ShowHelpPanel;
+            InvokeAction d = ShowSerialPanel;
             Invoke(d);
             return;
         }
@@ -154,11 +154,11 @@ public sealed class MainForm : MetroForm
         PANEL_SteStatus.Visible = false;
     }
 
-    public void ShowDataPanel()
+    public void ShowConfigPanel()
     {
         if (InvokeRequired)
         {
-            InvokeAction d = ShowDataPanel;
+            InvokeAction d = ShowConfigPanel;
             Invoke(d);
             return;
         }
@@ -170,11 +170,11 @@ public sealed class MainForm : MetroForm
         PANEL_SteStatus.Visible = false;
     }
 
-    public void ShowNavigationPanel()
+    public void ShowSteStatusPanel()
     {
         if (InvokeRequired)
         {
-            InvokeAction d = ShowNavigationPanel;
+            InvokeAction d = ShowSteStatusPanel;
             Invoke(d);
             return;
         }
@@ -262,11 +262,11 @@ public sealed class MainForm : MetroForm
         }
     }
 
-    public void RefreshDataPanel()
+    public void RefreshConfigPanel()
     {
         if (InvokeRequired)
         {
-            InvokeAction d = RefreshDataPanel;
+            InvokeAction d = RefreshConfigPanel;
             Invoke(d);
             return;
         }
@@ -274,23 +274,23 @@ public sealed class MainForm : MetroForm
         panel_Config.init();
     }
 
-    public void RefreshNavigation()
+    public void RefreshFirmwareVersion()
     {
         if (InvokeRequired)
         {
-            InvokeAction d = RefreshNavigation;
+            InvokeAction d = RefreshFirmwareVersion;
             Invoke(d);
             return;
         }
 
-        PANEL_SteStatus.RefreshCount();
+        PANEL_SteStatus.RefreshFirmwareVersion();
     }
 
-    public void ResetNavigation()
+    public void RefreshProgress()
     {
         if (InvokeRequired)
         {
-            InvokeAction d = ResetNavigation;
+            InvokeAction d = RefreshProgress;
             Invoke(d);
             return;
         }
@@ -313,15 +313,15 @@ public sealed class MainForm : MetroForm
         UpdateTileStates();
         if (ConfigState.GetStage() == ConfigState.ConfigStage.Ready)
         {
-            RefreshDataPanel();
-            RefreshNavigation();
+            RefreshConfigPanel();
+            RefreshFirmwareVersion();
         }
     }
 
     /// <summary>
     /// Ends the link's worker thread, the port scan loop.
     /// </summary>
-    public void StopTimer()
+    public void StopWorker()
     {
         if (ConfigState.Link.workerThread != null)
         {
@@ -351,13 +351,13 @@ public sealed class MainForm : MetroForm
 
     private void tile_update_Click(object sender, EventArgs e)
     {
-        ShowNavigationPanel();
+        ShowSteStatusPanel();
     }
 
 
     private void tile_ConnectMenu_Click(object sender, EventArgs e)
     {
-        ShowDataPanel();
+        ShowConfigPanel();
     }
 
     private void panel_Config_Load(object sender, EventArgs e)

@@ -28,10 +28,10 @@ public sealed class ProgramWindow : UserControl
     {
         button_write.Enabled = false;
         timer.Interval = 500;
-        timer.Tick += new EventHandler(eventHandler);
+        timer.Tick += new EventHandler(timer_Tick);
         timer.Start();
     }
-    private void eventHandler(object sender, EventArgs e)
+    private void timer_Tick(object sender, EventArgs e)
     {
         if (this.button_write.Enabled == true)
         {
@@ -54,7 +54,7 @@ public sealed class ProgramWindow : UserControl
         }
         blink = !blink;
     }
-    public void RefreshCount()
+    public void RefreshFirmwareVersion()
     {
         label_present_hex.Text = ConfigState.GetFirmwareVersion().ToString();
     }
@@ -67,7 +67,7 @@ public sealed class ProgramWindow : UserControl
         }
         else
         {
-            this.progressBar.Value = (int)((double)ConfigState.RecordIndex / (double)ConfigState.Records.Count * 100);
+            this.progressBar.Value = (int)((double)ConfigState.RecordIndex / ConfigState.Records.Count * 100);
 
             this.progress_percent.Text = this.progressBar.Value.ToString() + "％";
             Console.WriteLine(this.progressBar.Value.ToString() + "％");
@@ -116,7 +116,7 @@ public sealed class ProgramWindow : UserControl
 
                     button_write.Enabled = true;
                     progressBar.Value = 0;
-                    progress_percent.Text = 0.ToString() + "％";
+                    progress_percent.Text = "0％";
                 }
             }
         }
