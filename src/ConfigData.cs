@@ -1,83 +1,84 @@
 using System;
 
 /// <summary>
-/// The unit's configuration block. The offsets are where SettingsPanel.saveTeam writes each
-/// control; CalcTemp reads each value back from the byte saved for the same control.
+/// The unit's configuration block. TabN is the settings panel's Nth tab: its switch, team, button
+/// mask and options. The offsets are where SettingsPanel.saveTeam writes each control; ReadBlock
+/// reads each value back from the byte saved for the same control.
 /// </summary>
 public sealed class ConfigData
 {
-    public int EnabledOffset = 0;
-    public int HeaderOffset = 1;
-    public int ExtendedOffset = 2;
-    public int CompressionOffset = 3;
-    public int SignedOffset = 4;
-    public int LevelOffset = 5;
-    public int ModeOffset = 6;
-    public int ExtendedCountOffset = 7;
-    public int TypeOffset = 8;
-    public int SubTypeOffset = 9;
-    public int AllowRetryOffset = 10;
-    public int AllowCancelOffset = 11;
-    public int FirstUIntOffset = 12;
-    public int AdvancedOffset = 16;
-    public int AdvFlagOneOffset = 17;
-    public int SecondUIntOffset = 18;
-    public int AdvFlagTwoOffset = 22;
-    public int AdvFlagThreeOffset = 23;
-    public int ExtendedUIntOffset = 24;
-    public int AdvFlagFourOffset = 28;
-    public int AdvFlagFiveOffset = 29;
-    public int FourthUIntOffset = 30;
-    public int AdvFlagSixOffset = 34;
-    public int AdvFlagSevenOffset = 35;
-    public int FifthUIntOffset = 36;
-    public int AdvFlagEightOffset = 40;
-    public int AdvFlagNineOffset = 41;
-    public int AdvFlagTenOffset = 42;
-    public int AdvFlagElevenOffset = 43;
-    public int AdvFlagTwelveOffset = 44;
+    public int Tab1EnabledOffset = 0;
+    public int Tab2EnabledOffset = 1;
+    public int Tab3EnabledOffset = 2;
+    public int Tab4EnabledOffset = 3;
+    public int Tab5EnabledOffset = 4;
+    public int Tab1TeamOffset = 5;
+    public int Tab2TeamOffset = 6;
+    public int Tab3TeamOffset = 7;
+    public int Tab4TeamOffset = 8;
+    public int Tab5TeamOffset = 9;
+    public int FirstReservedOffset = 10;
+    public int SecondReservedOffset = 11;
+    public int Tab1ButtonsOffset = 12;
+    public int Tab1FirstOptionOffset = 16;
+    public int Tab1SecondOptionOffset = 17;
+    public int Tab2ButtonsOffset = 18;
+    public int Tab2FirstOptionOffset = 22;
+    public int Tab2SecondOptionOffset = 23;
+    public int Tab3ButtonsOffset = 24;
+    public int Tab3FirstOptionOffset = 28;
+    public int Tab3SecondOptionOffset = 29;
+    public int Tab4ButtonsOffset = 30;
+    public int Tab4FirstOptionOffset = 34;
+    public int Tab4SecondOptionOffset = 35;
+    public int Tab5ButtonsOffset = 36;
+    public int Tab5FirstOptionOffset = 40;
+    public int Tab5SecondOptionOffset = 41;
+    public int Tab6FirstOptionOffset = 42;
+    public int Tab6SecondOptionOffset = 43;
+    public int Tab6ThirdOptionOffset = 44;
 
     /// <summary>
     /// The whole block's length.
     /// </summary>
-    public int TableOffset = 45;
+    public int BlockLength = 45;
 
     /// <summary>
     /// What older units take.
     /// </summary>
-    public int HeaderLength = 42;
+    public int ShortBlockLength = 42;
 
-    public bool HasHeader;
-    public bool UsesCompression;
-    public bool HasExtendedData;
-    public bool IsSigned;
-    public bool IsEncrypted;
-    public int LevelCode;
-    public int ModeCode;
-    public int ExtendedCount;
-    public int TypeCode;
-    public int SubTypeCode;
-    public uint FirstUInt;
-    public uint SecondUInt;
-    public uint ExtendedUInt;
-    public uint FourthUInt;
-    public uint FifthUInt;
-    public bool HasAdvanced;
-    public bool UseAdvanced;
-    public bool AdvFlagOne;
-    public bool AdvFlagTwo;
-    public bool AdvFlagThree;
-    public bool AdvFlagFour;
-    public bool AdvFlagFive;
-    public bool AdvFlagSix;
-    public bool AdvFlagSeven;
-    public bool AdvFlagEight;
-    public bool AdvFlagNine;
-    public bool AdvFlagTen;
-    public bool AdvFlagEleven;
+    public bool Tab1Enabled;
+    public bool Tab2Enabled;
+    public bool Tab3Enabled;
+    public bool Tab4Enabled;
+    public bool Tab5Enabled;
+    public int Tab1Team;
+    public int Tab2Team;
+    public int Tab3Team;
+    public int Tab4Team;
+    public int Tab5Team;
+    public uint Tab1Buttons;
+    public uint Tab2Buttons;
+    public uint Tab3Buttons;
+    public uint Tab4Buttons;
+    public uint Tab5Buttons;
+    public bool Tab1FirstOption;
+    public bool Tab1SecondOption;
+    public bool Tab2FirstOption;
+    public bool Tab2SecondOption;
+    public bool Tab3FirstOption;
+    public bool Tab3SecondOption;
+    public bool Tab4FirstOption;
+    public bool Tab4SecondOption;
+    public bool Tab5FirstOption;
+    public bool Tab5SecondOption;
+    public bool Tab6FirstOption;
+    public bool Tab6SecondOption;
+    public bool Tab6ThirdOption;
 
     /// <summary>
-    /// True when the last block read was whole, at least TableOffset bytes.
+    /// True when the last block read was whole, at least BlockLength bytes.
     /// </summary>
     public bool IsConfigured;
 
@@ -95,40 +96,40 @@ public sealed class ConfigData
     }
 
     /// <summary>
-    /// Fills every value from the unit's block. A block of only HeaderLength bytes reads as 0 past
-    /// its end.
+    /// Fills every value from the unit's block. A block of only ShortBlockLength bytes reads as 0
+    /// past its end.
     /// </summary>
-    public void CalcTemp(byte[] data)
+    public void ReadBlock(byte[] data)
     {
-        HasHeader = At(data, EnabledOffset) != 0;
-        UsesCompression = At(data, HeaderOffset) != 0;
-        HasExtendedData = At(data, ExtendedOffset) != 0;
-        IsSigned = At(data, CompressionOffset) != 0;
-        IsEncrypted = At(data, SignedOffset) != 0;
-        LevelCode = At(data, LevelOffset);
-        ModeCode = At(data, ModeOffset);
-        ExtendedCount = At(data, ExtendedCountOffset);
-        TypeCode = At(data, TypeOffset);
-        SubTypeCode = At(data, SubTypeOffset);
-        FirstUInt = Word(data, FirstUIntOffset);
-        SecondUInt = Word(data, SecondUIntOffset);
-        ExtendedUInt = Word(data, ExtendedUIntOffset);
-        FourthUInt = Word(data, FourthUIntOffset);
-        FifthUInt = Word(data, FifthUIntOffset);
-        HasAdvanced = At(data, AdvancedOffset) != 0;
-        UseAdvanced = At(data, AdvFlagOneOffset) != 0;
-        AdvFlagOne = At(data, AdvFlagTwoOffset) != 0;
-        AdvFlagTwo = At(data, AdvFlagThreeOffset) != 0;
-        AdvFlagThree = At(data, AdvFlagFourOffset) != 0;
-        AdvFlagFour = At(data, AdvFlagFiveOffset) != 0;
-        AdvFlagFive = At(data, AdvFlagSixOffset) != 0;
-        AdvFlagSix = At(data, AdvFlagSevenOffset) != 0;
-        AdvFlagSeven = At(data, AdvFlagEightOffset) != 0;
-        AdvFlagEight = At(data, AdvFlagNineOffset) != 0;
-        AdvFlagNine = At(data, AdvFlagTenOffset) != 0;
-        AdvFlagTen = At(data, AdvFlagElevenOffset) != 0;
-        AdvFlagEleven = At(data, AdvFlagTwelveOffset) != 0;
-        IsConfigured = data.Length >= TableOffset;
+        Tab1Enabled = At(data, Tab1EnabledOffset) != 0;
+        Tab2Enabled = At(data, Tab2EnabledOffset) != 0;
+        Tab3Enabled = At(data, Tab3EnabledOffset) != 0;
+        Tab4Enabled = At(data, Tab4EnabledOffset) != 0;
+        Tab5Enabled = At(data, Tab5EnabledOffset) != 0;
+        Tab1Team = At(data, Tab1TeamOffset);
+        Tab2Team = At(data, Tab2TeamOffset);
+        Tab3Team = At(data, Tab3TeamOffset);
+        Tab4Team = At(data, Tab4TeamOffset);
+        Tab5Team = At(data, Tab5TeamOffset);
+        Tab1Buttons = Word(data, Tab1ButtonsOffset);
+        Tab2Buttons = Word(data, Tab2ButtonsOffset);
+        Tab3Buttons = Word(data, Tab3ButtonsOffset);
+        Tab4Buttons = Word(data, Tab4ButtonsOffset);
+        Tab5Buttons = Word(data, Tab5ButtonsOffset);
+        Tab1FirstOption = At(data, Tab1FirstOptionOffset) != 0;
+        Tab1SecondOption = At(data, Tab1SecondOptionOffset) != 0;
+        Tab2FirstOption = At(data, Tab2FirstOptionOffset) != 0;
+        Tab2SecondOption = At(data, Tab2SecondOptionOffset) != 0;
+        Tab3FirstOption = At(data, Tab3FirstOptionOffset) != 0;
+        Tab3SecondOption = At(data, Tab3SecondOptionOffset) != 0;
+        Tab4FirstOption = At(data, Tab4FirstOptionOffset) != 0;
+        Tab4SecondOption = At(data, Tab4SecondOptionOffset) != 0;
+        Tab5FirstOption = At(data, Tab5FirstOptionOffset) != 0;
+        Tab5SecondOption = At(data, Tab5SecondOptionOffset) != 0;
+        Tab6FirstOption = At(data, Tab6FirstOptionOffset) != 0;
+        Tab6SecondOption = At(data, Tab6SecondOptionOffset) != 0;
+        Tab6ThirdOption = At(data, Tab6ThirdOptionOffset) != 0;
+        IsConfigured = data.Length >= BlockLength;
     }
 
     private static byte At(byte[] data, int offset)

@@ -151,7 +151,7 @@ public sealed class SerialLink
                                 break;
                             case 'E':
                                 ConfigState.ConfigRead = true;
-                                ConfigState.Data.CalcTemp(Rbuf);
+                                ConfigState.Data.ReadBlock(Rbuf);
                                 ConfigState.Controller.RunStateMachine();
                                 break;
                             case 'F':

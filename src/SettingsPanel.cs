@@ -107,12 +107,12 @@ public sealed class SettingsPanel : UserControl
 
 	private void loadConfig()
 	{
-		GeneralTopCheck.Checked = ConfigState.Data.HasHeader;
+		GeneralTopCheck.Checked = ConfigState.Data.Tab1Enabled;
 
-		cb_attr_llpick.Checked = ConfigState.Data.UsesCompression;
-		cb_attr_thBack.Checked = ConfigState.Data.HasExtendedData;
-		cb_attr_thmark.Checked = ConfigState.Data.IsSigned;
-		cb_attr_prot.Checked = ConfigState.Data.IsEncrypted;
+		cb_attr_llpick.Checked = ConfigState.Data.Tab2Enabled;
+		cb_attr_thBack.Checked = ConfigState.Data.Tab3Enabled;
+		cb_attr_thmark.Checked = ConfigState.Data.Tab4Enabled;
+		cb_attr_prot.Checked = ConfigState.Data.Tab5Enabled;
 
 		// The combos must hold their items before SelectedIndex is assigned below. Otherwise the
 		// assignment throws ArgumentOutOfRangeException.
@@ -124,28 +124,28 @@ public sealed class SettingsPanel : UserControl
 
 		// Each assignment fires SelectedIndexChanged, which rebuilds that tab's checklist from
 		// TeamButtons and the stored mask.
-		GeneralSelector.SelectedIndex = ConfigState.Data.LevelCode;
-		cob_attr_hpset.SelectedIndex = ConfigState.Data.ModeCode;
-		cob_attr_mpset.SelectedIndex = ConfigState.Data.ExtendedCount;
-		cob_attr_petset.SelectedIndex = ConfigState.Data.TypeCode;
+		GeneralSelector.SelectedIndex = ConfigState.Data.Tab1Team;
+		cob_attr_hpset.SelectedIndex = ConfigState.Data.Tab2Team;
+		cob_attr_mpset.SelectedIndex = ConfigState.Data.Tab3Team;
+		cob_attr_petset.SelectedIndex = ConfigState.Data.Tab4Team;
 
-		cob_attr_skill_buttons.SelectedIndex = ConfigState.Data.SubTypeCode;
+		cob_attr_skill_buttons.SelectedIndex = ConfigState.Data.Tab5Team;
 
-		GeneralMiddleCheck.Checked = ConfigState.Data.HasAdvanced;
-		GeneralBottomCheck.Checked = ConfigState.Data.UseAdvanced;
+		GeneralMiddleCheck.Checked = ConfigState.Data.Tab1FirstOption;
+		GeneralBottomCheck.Checked = ConfigState.Data.Tab1SecondOption;
 
-		cb_attr_auto_store.Checked = ConfigState.Data.AdvFlagOne;
-		cb_attr_auto_learn.Checked = ConfigState.Data.AdvFlagTwo;
-		cb_attr_llBack.Checked = ConfigState.Data.AdvFlagThree;
-		cb_attr_t_buy.Checked = ConfigState.Data.AdvFlagFour;
-		cb_attr_petplus.Checked = ConfigState.Data.AdvFlagFive;
-		cb_attr_petover.Checked = ConfigState.Data.AdvFlagSix;
-		cb_attr_hppos3.Checked = ConfigState.Data.AdvFlagSeven;
-		cb_attr_mppos3.Checked = ConfigState.Data.AdvFlagEight;
-		cb_attr_service.Checked = ConfigState.Data.AdvFlagNine;
-		cb_attr_equip.Checked = ConfigState.Data.AdvFlagTen;
+		cb_attr_auto_store.Checked = ConfigState.Data.Tab2FirstOption;
+		cb_attr_auto_learn.Checked = ConfigState.Data.Tab2SecondOption;
+		cb_attr_llBack.Checked = ConfigState.Data.Tab3FirstOption;
+		cb_attr_t_buy.Checked = ConfigState.Data.Tab3SecondOption;
+		cb_attr_petplus.Checked = ConfigState.Data.Tab4FirstOption;
+		cb_attr_petover.Checked = ConfigState.Data.Tab4SecondOption;
+		cb_attr_hppos3.Checked = ConfigState.Data.Tab5FirstOption;
+		cb_attr_mppos3.Checked = ConfigState.Data.Tab5SecondOption;
+		cb_attr_service.Checked = ConfigState.Data.Tab6FirstOption;
+		cb_attr_equip.Checked = ConfigState.Data.Tab6SecondOption;
 
-		cbAutoRelink.Checked = ConfigState.Data.AdvFlagEleven;
+		cbAutoRelink.Checked = ConfigState.Data.Tab6ThirdOption;
 
 		// Called directly because CheckedChanged fires only when the value changes. Without these
 		// calls, a stored false on an unchecked box would leave its dependent controls enabled.
@@ -224,84 +224,84 @@ public sealed class SettingsPanel : UserControl
 		uint num = 0;
 		ConfigData conp = ConfigState.Data;
 
-		byte[] dataBuffer = new byte[conp.TableOffset];
-		dataBuffer[conp.EnabledOffset] = Convert.ToByte(GeneralTopCheck.Checked);
-		dataBuffer[conp.HeaderOffset] = Convert.ToByte(cb_attr_llpick.Checked);
-		dataBuffer[conp.ExtendedOffset] = Convert.ToByte(cb_attr_thBack.Checked);
+		byte[] dataBuffer = new byte[conp.BlockLength];
+		dataBuffer[conp.Tab1EnabledOffset] = Convert.ToByte(GeneralTopCheck.Checked);
+		dataBuffer[conp.Tab2EnabledOffset] = Convert.ToByte(cb_attr_llpick.Checked);
+		dataBuffer[conp.Tab3EnabledOffset] = Convert.ToByte(cb_attr_thBack.Checked);
 
-		dataBuffer[conp.CompressionOffset] = Convert.ToByte(cb_attr_thmark.Checked);
-		dataBuffer[conp.SignedOffset] = Convert.ToByte(cb_attr_prot.Checked);
+		dataBuffer[conp.Tab4EnabledOffset] = Convert.ToByte(cb_attr_thmark.Checked);
+		dataBuffer[conp.Tab5EnabledOffset] = Convert.ToByte(cb_attr_prot.Checked);
 
 		// A selection must exist. SelectedIndex -1 makes Convert.ToByte throw OverflowException.
 		// Team indices run 0..9.
-		dataBuffer[conp.LevelOffset] = Convert.ToByte(GeneralSelector.SelectedIndex);
-		dataBuffer[conp.ModeOffset] = Convert.ToByte(cob_attr_hpset.SelectedIndex);
-		dataBuffer[conp.ExtendedCountOffset] = Convert.ToByte(cob_attr_mpset.SelectedIndex);
-		dataBuffer[conp.TypeOffset] = Convert.ToByte(cob_attr_petset.SelectedIndex);
-		dataBuffer[conp.SubTypeOffset] = Convert.ToByte(cob_attr_skill_buttons.SelectedIndex);
+		dataBuffer[conp.Tab1TeamOffset] = Convert.ToByte(GeneralSelector.SelectedIndex);
+		dataBuffer[conp.Tab2TeamOffset] = Convert.ToByte(cob_attr_hpset.SelectedIndex);
+		dataBuffer[conp.Tab3TeamOffset] = Convert.ToByte(cob_attr_mpset.SelectedIndex);
+		dataBuffer[conp.Tab4TeamOffset] = Convert.ToByte(cob_attr_petset.SelectedIndex);
+		dataBuffer[conp.Tab5TeamOffset] = Convert.ToByte(cob_attr_skill_buttons.SelectedIndex);
 
 		// These two bytes are written as 0 on every save, whatever was loaded.
-		dataBuffer[conp.AllowRetryOffset] = 0;             
-		dataBuffer[conp.AllowCancelOffset] = 0;
+		dataBuffer[conp.FirstReservedOffset] = 0;             
+		dataBuffer[conp.SecondReservedOffset] = 0;
 
 		num = getSelBit(clb_attr_skill_buttons);
 
 		// Stored big-endian, most significant byte first. For example, 0x00000025 becomes bytes 00
 		// 00 00 25. The same order is used for all five masks below.
-		dataBuffer[conp.FirstUIntOffset] = (byte)(num >> 24);
-		dataBuffer[conp.FirstUIntOffset + 1] = (byte)(num >> 16);
-		dataBuffer[conp.FirstUIntOffset + 2] = (byte)(num >> 8);
-		dataBuffer[conp.FirstUIntOffset + 3] = (byte)num;
+		dataBuffer[conp.Tab1ButtonsOffset] = (byte)(num >> 24);
+		dataBuffer[conp.Tab1ButtonsOffset + 1] = (byte)(num >> 16);
+		dataBuffer[conp.Tab1ButtonsOffset + 2] = (byte)(num >> 8);
+		dataBuffer[conp.Tab1ButtonsOffset + 3] = (byte)num;
 
-		dataBuffer[conp.AdvancedOffset] = Convert.ToByte(GeneralMiddleCheck.Checked);      
-		dataBuffer[conp.AdvFlagOneOffset] = Convert.ToByte(GeneralBottomCheck.Checked);
+		dataBuffer[conp.Tab1FirstOptionOffset] = Convert.ToByte(GeneralMiddleCheck.Checked);      
+		dataBuffer[conp.Tab1SecondOptionOffset] = Convert.ToByte(GeneralBottomCheck.Checked);
 
 		num = getSelBit(clb_attr_role_buttons);
 
-		dataBuffer[conp.SecondUIntOffset] = (byte)(num >> 24);
-		dataBuffer[conp.SecondUIntOffset + 1] = (byte)(num >> 16);
-		dataBuffer[conp.SecondUIntOffset + 2] = (byte)(num >> 8);
-		dataBuffer[conp.SecondUIntOffset + 3] = (byte)num;
+		dataBuffer[conp.Tab2ButtonsOffset] = (byte)(num >> 24);
+		dataBuffer[conp.Tab2ButtonsOffset + 1] = (byte)(num >> 16);
+		dataBuffer[conp.Tab2ButtonsOffset + 2] = (byte)(num >> 8);
+		dataBuffer[conp.Tab2ButtonsOffset + 3] = (byte)num;
 
-		dataBuffer[conp.AdvFlagTwoOffset] = Convert.ToByte(cb_attr_auto_store.Checked);
-		dataBuffer[conp.AdvFlagThreeOffset] = Convert.ToByte(cb_attr_auto_learn.Checked);
+		dataBuffer[conp.Tab2FirstOptionOffset] = Convert.ToByte(cb_attr_auto_store.Checked);
+		dataBuffer[conp.Tab2SecondOptionOffset] = Convert.ToByte(cb_attr_auto_learn.Checked);
 
 		num = getSelBit(clb_attr_fun_buttons);
 
-		dataBuffer[conp.ExtendedUIntOffset] = (byte)(num >> 24);
-		dataBuffer[conp.ExtendedUIntOffset + 1] = (byte)(num >> 16);
-		dataBuffer[conp.ExtendedUIntOffset + 2] = (byte)(num >> 8);
-		dataBuffer[conp.ExtendedUIntOffset + 3] = (byte)num;
+		dataBuffer[conp.Tab3ButtonsOffset] = (byte)(num >> 24);
+		dataBuffer[conp.Tab3ButtonsOffset + 1] = (byte)(num >> 16);
+		dataBuffer[conp.Tab3ButtonsOffset + 2] = (byte)(num >> 8);
+		dataBuffer[conp.Tab3ButtonsOffset + 3] = (byte)num;
 
-		dataBuffer[conp.AdvFlagFourOffset] = Convert.ToByte(cb_attr_llBack.Checked);
-		dataBuffer[conp.AdvFlagFiveOffset] = Convert.ToByte(cb_attr_t_buy.Checked);
+		dataBuffer[conp.Tab3FirstOptionOffset] = Convert.ToByte(cb_attr_llBack.Checked);
+		dataBuffer[conp.Tab3SecondOptionOffset] = Convert.ToByte(cb_attr_t_buy.Checked);
 
 		num = getSelBit(clb_attr_primary);
 
-		dataBuffer[conp.FourthUIntOffset] = (byte)(num >> 24);
-		dataBuffer[conp.FourthUIntOffset + 1] = (byte)(num >> 16);
-		dataBuffer[conp.FourthUIntOffset + 2] = (byte)(num >> 8);
-		dataBuffer[conp.FourthUIntOffset + 3] = (byte)num;
+		dataBuffer[conp.Tab4ButtonsOffset] = (byte)(num >> 24);
+		dataBuffer[conp.Tab4ButtonsOffset + 1] = (byte)(num >> 16);
+		dataBuffer[conp.Tab4ButtonsOffset + 2] = (byte)(num >> 8);
+		dataBuffer[conp.Tab4ButtonsOffset + 3] = (byte)num;
 
-		dataBuffer[conp.AdvFlagSixOffset] = Convert.ToByte(cb_attr_petplus.Checked);
-		dataBuffer[conp.AdvFlagSevenOffset] = Convert.ToByte(cb_attr_petover.Checked);
+		dataBuffer[conp.Tab4FirstOptionOffset] = Convert.ToByte(cb_attr_petplus.Checked);
+		dataBuffer[conp.Tab4SecondOptionOffset] = Convert.ToByte(cb_attr_petover.Checked);
 
 		num = getSelBit(clb_attr_support);
 
-		dataBuffer[conp.FifthUIntOffset] = (byte)(num >> 24);
-		dataBuffer[conp.FifthUIntOffset + 1] = (byte)(num >> 16);
-		dataBuffer[conp.FifthUIntOffset + 2] = (byte)(num >> 8);
-		dataBuffer[conp.FifthUIntOffset + 3] = (byte)num;
+		dataBuffer[conp.Tab5ButtonsOffset] = (byte)(num >> 24);
+		dataBuffer[conp.Tab5ButtonsOffset + 1] = (byte)(num >> 16);
+		dataBuffer[conp.Tab5ButtonsOffset + 2] = (byte)(num >> 8);
+		dataBuffer[conp.Tab5ButtonsOffset + 3] = (byte)num;
 
-		dataBuffer[conp.AdvFlagEightOffset] = Convert.ToByte(cb_attr_hppos3.Checked);
-		dataBuffer[conp.AdvFlagNineOffset] = Convert.ToByte(cb_attr_mppos3.Checked);
+		dataBuffer[conp.Tab5FirstOptionOffset] = Convert.ToByte(cb_attr_hppos3.Checked);
+		dataBuffer[conp.Tab5SecondOptionOffset] = Convert.ToByte(cb_attr_mppos3.Checked);
 
-		dataBuffer[conp.AdvFlagTenOffset] = Convert.ToByte(cb_attr_service.Checked);
-		dataBuffer[conp.AdvFlagElevenOffset] = Convert.ToByte(cb_attr_equip.Checked);
-		dataBuffer[conp.AdvFlagTwelveOffset] = Convert.ToByte(cbAutoRelink.Checked);
+		dataBuffer[conp.Tab6FirstOptionOffset] = Convert.ToByte(cb_attr_service.Checked);
+		dataBuffer[conp.Tab6SecondOptionOffset] = Convert.ToByte(cb_attr_equip.Checked);
+		dataBuffer[conp.Tab6ThirdOptionOffset] = Convert.ToByte(cbAutoRelink.Checked);
 		
 		// Only V2 with firmware 2.1 or more, or V3 with firmware 3.1 or more, receives the whole
-		// TableOffset-sized block. Every other version gets just the first HeaderLength bytes.
+		// BlockLength-sized block. Every other version gets just the first ShortBlockLength bytes.
 		if (
 			( ConfigState.GetVersion() == ConfigState.ConfigVersion.V2 && ConfigState.GetFirmwareVersion() >= 2.1 ) || 
 			( ConfigState.GetVersion() == ConfigState.ConfigVersion.V3 && ConfigState.GetFirmwareVersion() >= 3.1 ) 
@@ -311,11 +311,11 @@ public sealed class SettingsPanel : UserControl
 		}
 		else
 		{
-			// BlockCopy throws ArgumentException if HeaderLength exceeds TableOffset, so the
+			// BlockCopy throws ArgumentException if ShortBlockLength exceeds BlockLength, so the
 			// header must fit inside the full block.
-			byte[] array = new byte[conp.HeaderLength];
+			byte[] array = new byte[conp.ShortBlockLength];
 
-			Buffer.BlockCopy(dataBuffer, 0, array, 0, conp.HeaderLength);
+			Buffer.BlockCopy(dataBuffer, 0, array, 0, conp.ShortBlockLength);
 			ConfigState.ConfigBlock = array;
 		}
 		// The stage is set to Saved before the notifier runs, so whatever the notifier triggers
@@ -425,35 +425,35 @@ public sealed class SettingsPanel : UserControl
 	{
 		configChanged = true;
 
-		loadTeam(clb_attr_skill_buttons, ConfigState.TeamButtons[GeneralSelector.SelectedIndex], ConfigState.Data.FirstUInt);
+		loadTeam(clb_attr_skill_buttons, ConfigState.TeamButtons[GeneralSelector.SelectedIndex], ConfigState.Data.Tab1Buttons);
 	}
 
 	private void cob_attr_hpset_SelectedIndexChanged(object sender, EventArgs e)
 	{
 		configChanged = true;
 
-		loadTeam(clb_attr_role_buttons, ConfigState.TeamButtons[cob_attr_hpset.SelectedIndex], ConfigState.Data.SecondUInt);
+		loadTeam(clb_attr_role_buttons, ConfigState.TeamButtons[cob_attr_hpset.SelectedIndex], ConfigState.Data.Tab2Buttons);
 	}
 
 	private void cob_attr_mpset_SelectedIndexChanged(object sender, EventArgs e)
 	{
 		configChanged = true;
 
-		loadTeam(clb_attr_fun_buttons, ConfigState.TeamButtons[cob_attr_mpset.SelectedIndex], ConfigState.Data.ExtendedUInt);
+		loadTeam(clb_attr_fun_buttons, ConfigState.TeamButtons[cob_attr_mpset.SelectedIndex], ConfigState.Data.Tab3Buttons);
 	}
 
 	private void cob_attr_petset_SelectedIndexChanged(object sender, EventArgs e)
 	{
 		configChanged = true;
 
-		loadTeam(clb_attr_primary, ConfigState.TeamButtons[cob_attr_petset.SelectedIndex], ConfigState.Data.FourthUInt);
+		loadTeam(clb_attr_primary, ConfigState.TeamButtons[cob_attr_petset.SelectedIndex], ConfigState.Data.Tab4Buttons);
 	}
 
 	private void cob_attr_skill_buttons_SelectedIndexChanged(object sender, EventArgs e)
 	{
 		configChanged = true;
 
-		loadTeam(clb_attr_support, ConfigState.TeamButtons[cob_attr_skill_buttons.SelectedIndex], ConfigState.Data.FifthUInt);
+		loadTeam(clb_attr_support, ConfigState.TeamButtons[cob_attr_skill_buttons.SelectedIndex], ConfigState.Data.Tab5Buttons);
 	}
 	#endregion
 

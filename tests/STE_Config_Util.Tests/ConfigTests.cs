@@ -22,11 +22,11 @@ public sealed class ConfigTests : Harness
         {
             ConfigState.TeamButtons[team] = 0xFFFFFFFE;
         }
-        ConfigState.Data.CalcTemp(Block);
+        ConfigState.Data.ReadBlock(Block);
         SettingsPanel panel = new SettingsPanel();
         panel.init();
 
-        // A V2 unit from 2.1 on takes the whole block, any other the first HeaderLength bytes.
+        // A V2 unit from 2.1 on takes the whole block, any other the first ShortBlockLength bytes.
         ConfigState.SetVersion(ConfigState.ConfigVersion.V2);
         ConfigState.SetFirmwareVersion(2.1);
         Call(panel, "mbAcceptConfig_Click", null, EventArgs.Empty);
@@ -54,18 +54,18 @@ public sealed class ConfigTests : Harness
     }
 
     [Fact]
-    public void CalcTempReadsAShortBlockAsZeroPastItsEnd()
+    public void ReadBlockReadsAShortBlockAsZeroPastItsEnd()
     {
         ConfigData data = new ConfigData();
-        data.CalcTemp(Enumerable.Repeat((byte)1, 42).ToArray());
+        data.ReadBlock(Enumerable.Repeat((byte)1, 42).ToArray());
         Assert.False(data.IsConfigured);
-        Assert.True(data.AdvFlagEight);
-        Assert.False(data.AdvFlagNine);
-        Assert.Equal(0x01010101u, data.FifthUInt);
+        Assert.True(data.Tab5SecondOption);
+        Assert.False(data.Tab6FirstOption);
+        Assert.Equal(0x01010101u, data.Tab5Buttons);
 
-        data.CalcTemp(Enumerable.Repeat((byte)1, 45).ToArray());
+        data.ReadBlock(Enumerable.Repeat((byte)1, 45).ToArray());
         Assert.True(data.IsConfigured);
-        Assert.True(data.AdvFlagEleven);
+        Assert.True(data.Tab6ThirdOption);
     }
 
     [Fact]
