@@ -2,8 +2,8 @@ using System;
 
 /// <summary>
 /// The unit's configuration block. TabN is the settings panel's Nth tab: its switch, team, button
-/// mask and options. The offsets are where SettingsPanel.saveTeam writes each control; ReadBlock
-/// reads each value back from the byte saved for the same control.
+/// mask and options. The offsets are where SettingsPanel.saveConfig writes each control;
+/// ReadBlock reads each value back from the byte saved for the same control.
 /// </summary>
 public sealed class ConfigData
 {
@@ -138,7 +138,7 @@ public sealed class ConfigData
     }
 
     /// <summary>
-    /// Big-endian, the order saveTeam writes the masks in.
+    /// Big-endian, the order saveConfig writes the masks in.
     /// </summary>
     private static uint Word(byte[] data, int offset)
     {

@@ -116,11 +116,11 @@ public sealed class SettingsPanel : UserControl
 
 		// The combos must hold their items before SelectedIndex is assigned below. Otherwise the
 		// assignment throws ArgumentOutOfRangeException.
-		loadTeam(GeneralSelector);
-		loadTeam(cob_attr_hpset);
-		loadTeam(cob_attr_mpset);
-		loadTeam(cob_attr_petset);
-		loadTeam(cob_attr_skill_buttons);
+		loadTeams(GeneralSelector);
+		loadTeams(cob_attr_hpset);
+		loadTeams(cob_attr_mpset);
+		loadTeams(cob_attr_petset);
+		loadTeams(cob_attr_skill_buttons);
 
 		// Each assignment fires SelectedIndexChanged, which rebuilds that tab's checklist from
 		// TeamButtons and the stored mask.
@@ -149,19 +149,19 @@ public sealed class SettingsPanel : UserControl
 
 		// Called directly because CheckedChanged fires only when the value changes. Without these
 		// calls, a stored false on an unchecked box would leave its dependent controls enabled.
-		cb_attr1_SwitchChanged(new object(), new EventArgs());
-		cb_attr_hppos3_SwitchChanged(new object(), new EventArgs());
-		cb_attr_mppos3_SwitchChanged(new object(), new EventArgs());
-		cb_attr_role_SwitchChanged(new object(), new EventArgs());
-		cb_attr_pet_SwitchChanged(new object(), new EventArgs());
+		GeneralTopCheck_SwitchChanged(new object(), new EventArgs());
+		cb_attr_llpick_SwitchChanged(new object(), new EventArgs());
+		cb_attr_thBack_SwitchChanged(new object(), new EventArgs());
+		cb_attr_thmark_SwitchChanged(new object(), new EventArgs());
+		cb_attr_prot_SwitchChanged(new object(), new EventArgs());
 
 		// The assignments and calls above all set configChanged, so it is cleared here. Otherwise
 		// the save button would flash straight after loading.
 		configChanged = false;
 
 		// Removed first, so a second call still leaves one Tick handler.
-		flashTimer.Tick -= new EventHandler(flick2);
-		flashTimer.Tick += new EventHandler(flick2);
+		flashTimer.Tick -= new EventHandler(flashTimer_Tick);
+		flashTimer.Tick += new EventHandler(flashTimer_Tick);
 		flashTimer.Interval = 500;
 		flashTimer.Start();
 	}
@@ -170,7 +170,7 @@ public sealed class SettingsPanel : UserControl
 	/// Toggles the highlight on each 500 ms tick, one on/off cycle per second, while there are
 	/// unsaved changes. With none, the highlight is held off.
 	/// </summary>
-	private void flick2(object sender, EventArgs e)
+	private void flashTimer_Tick(object sender, EventArgs e)
 	{
 		if (configChanged)
 		{
@@ -187,29 +187,29 @@ public sealed class SettingsPanel : UserControl
 		mbAcceptConfig.Highlight = false;
 	}
 
-	private void loadTeam(ComboBox target)
+	private void loadTeams(ComboBox target)
 	{
 		target.Items.Clear();
 
-		foreach (string index in teamNames)
+		foreach (string name in teamNames)
 		{
-			target.Items.Add(index);
+			target.Items.Add(name);
 		}
 	}
 	/// <summary>
-	/// Fills a checklist from two masks. `at` decides which labels appear, and `seled` decides
-	/// which of them start checked. Only bits 1..31 are read. For example, at = 0b1010 with seled =
-	/// 0b1000 lists Labels[1] unchecked and Labels[3] checked.
+	/// Fills a checklist from two masks. `available` decides which labels appear, and `selected`
+	/// decides which of them start checked. Only bits 1..31 are read. For example, available =
+	/// 0b1010 with selected = 0b1000 lists Labels[1] unchecked and Labels[3] checked.
 	/// </summary>
-	private void loadTeam(CheckedListBox target, uint at, uint seled)
+	private void loadButtons(CheckedListBox target, uint available, uint selected)
 	{
 		target.Items.Clear();
 
 		for (int i = 1; i < 32; i++)
 		{
-			if ((at & (1 << i)) > 0)
+			if ((available & (1 << i)) > 0)
 			{
-				bool chk = ((seled & (1 << i)) > 0);
+				bool chk = ((selected & (1 << i)) > 0);
 				target.Items.Add(ConfigState.Data.Labels[i], chk);
 			}
 		}
@@ -219,86 +219,86 @@ public sealed class SettingsPanel : UserControl
 
 	}
 
-	private void saveTeam()
+	private void saveConfig()
 	{
-		uint num = 0;
-		ConfigData conp = ConfigState.Data;
+		uint mask = 0;
+		ConfigData config = ConfigState.Data;
 
-		byte[] dataBuffer = new byte[conp.BlockLength];
-		dataBuffer[conp.Tab1EnabledOffset] = Convert.ToByte(GeneralTopCheck.Checked);
-		dataBuffer[conp.Tab2EnabledOffset] = Convert.ToByte(cb_attr_llpick.Checked);
-		dataBuffer[conp.Tab3EnabledOffset] = Convert.ToByte(cb_attr_thBack.Checked);
+		byte[] dataBuffer = new byte[config.BlockLength];
+		dataBuffer[config.Tab1EnabledOffset] = Convert.ToByte(GeneralTopCheck.Checked);
+		dataBuffer[config.Tab2EnabledOffset] = Convert.ToByte(cb_attr_llpick.Checked);
+		dataBuffer[config.Tab3EnabledOffset] = Convert.ToByte(cb_attr_thBack.Checked);
 
-		dataBuffer[conp.Tab4EnabledOffset] = Convert.ToByte(cb_attr_thmark.Checked);
-		dataBuffer[conp.Tab5EnabledOffset] = Convert.ToByte(cb_attr_prot.Checked);
+		dataBuffer[config.Tab4EnabledOffset] = Convert.ToByte(cb_attr_thmark.Checked);
+		dataBuffer[config.Tab5EnabledOffset] = Convert.ToByte(cb_attr_prot.Checked);
 
 		// A selection must exist. SelectedIndex -1 makes Convert.ToByte throw OverflowException.
 		// Team indices run 0..9.
-		dataBuffer[conp.Tab1TeamOffset] = Convert.ToByte(GeneralSelector.SelectedIndex);
-		dataBuffer[conp.Tab2TeamOffset] = Convert.ToByte(cob_attr_hpset.SelectedIndex);
-		dataBuffer[conp.Tab3TeamOffset] = Convert.ToByte(cob_attr_mpset.SelectedIndex);
-		dataBuffer[conp.Tab4TeamOffset] = Convert.ToByte(cob_attr_petset.SelectedIndex);
-		dataBuffer[conp.Tab5TeamOffset] = Convert.ToByte(cob_attr_skill_buttons.SelectedIndex);
+		dataBuffer[config.Tab1TeamOffset] = Convert.ToByte(GeneralSelector.SelectedIndex);
+		dataBuffer[config.Tab2TeamOffset] = Convert.ToByte(cob_attr_hpset.SelectedIndex);
+		dataBuffer[config.Tab3TeamOffset] = Convert.ToByte(cob_attr_mpset.SelectedIndex);
+		dataBuffer[config.Tab4TeamOffset] = Convert.ToByte(cob_attr_petset.SelectedIndex);
+		dataBuffer[config.Tab5TeamOffset] = Convert.ToByte(cob_attr_skill_buttons.SelectedIndex);
 
 		// These two bytes are written as 0 on every save, whatever was loaded.
-		dataBuffer[conp.FirstReservedOffset] = 0;             
-		dataBuffer[conp.SecondReservedOffset] = 0;
+		dataBuffer[config.FirstReservedOffset] = 0;             
+		dataBuffer[config.SecondReservedOffset] = 0;
 
-		num = getSelBit(clb_attr_skill_buttons);
+		mask = getSelBit(clb_attr_skill_buttons);
 
 		// Stored big-endian, most significant byte first. For example, 0x00000025 becomes bytes 00
 		// 00 00 25. The same order is used for all five masks below.
-		dataBuffer[conp.Tab1ButtonsOffset] = (byte)(num >> 24);
-		dataBuffer[conp.Tab1ButtonsOffset + 1] = (byte)(num >> 16);
-		dataBuffer[conp.Tab1ButtonsOffset + 2] = (byte)(num >> 8);
-		dataBuffer[conp.Tab1ButtonsOffset + 3] = (byte)num;
+		dataBuffer[config.Tab1ButtonsOffset] = (byte)(mask >> 24);
+		dataBuffer[config.Tab1ButtonsOffset + 1] = (byte)(mask >> 16);
+		dataBuffer[config.Tab1ButtonsOffset + 2] = (byte)(mask >> 8);
+		dataBuffer[config.Tab1ButtonsOffset + 3] = (byte)mask;
 
-		dataBuffer[conp.Tab1FirstOptionOffset] = Convert.ToByte(GeneralMiddleCheck.Checked);      
-		dataBuffer[conp.Tab1SecondOptionOffset] = Convert.ToByte(GeneralBottomCheck.Checked);
+		dataBuffer[config.Tab1FirstOptionOffset] = Convert.ToByte(GeneralMiddleCheck.Checked);      
+		dataBuffer[config.Tab1SecondOptionOffset] = Convert.ToByte(GeneralBottomCheck.Checked);
 
-		num = getSelBit(clb_attr_role_buttons);
+		mask = getSelBit(clb_attr_role_buttons);
 
-		dataBuffer[conp.Tab2ButtonsOffset] = (byte)(num >> 24);
-		dataBuffer[conp.Tab2ButtonsOffset + 1] = (byte)(num >> 16);
-		dataBuffer[conp.Tab2ButtonsOffset + 2] = (byte)(num >> 8);
-		dataBuffer[conp.Tab2ButtonsOffset + 3] = (byte)num;
+		dataBuffer[config.Tab2ButtonsOffset] = (byte)(mask >> 24);
+		dataBuffer[config.Tab2ButtonsOffset + 1] = (byte)(mask >> 16);
+		dataBuffer[config.Tab2ButtonsOffset + 2] = (byte)(mask >> 8);
+		dataBuffer[config.Tab2ButtonsOffset + 3] = (byte)mask;
 
-		dataBuffer[conp.Tab2FirstOptionOffset] = Convert.ToByte(cb_attr_auto_store.Checked);
-		dataBuffer[conp.Tab2SecondOptionOffset] = Convert.ToByte(cb_attr_auto_learn.Checked);
+		dataBuffer[config.Tab2FirstOptionOffset] = Convert.ToByte(cb_attr_auto_store.Checked);
+		dataBuffer[config.Tab2SecondOptionOffset] = Convert.ToByte(cb_attr_auto_learn.Checked);
 
-		num = getSelBit(clb_attr_fun_buttons);
+		mask = getSelBit(clb_attr_fun_buttons);
 
-		dataBuffer[conp.Tab3ButtonsOffset] = (byte)(num >> 24);
-		dataBuffer[conp.Tab3ButtonsOffset + 1] = (byte)(num >> 16);
-		dataBuffer[conp.Tab3ButtonsOffset + 2] = (byte)(num >> 8);
-		dataBuffer[conp.Tab3ButtonsOffset + 3] = (byte)num;
+		dataBuffer[config.Tab3ButtonsOffset] = (byte)(mask >> 24);
+		dataBuffer[config.Tab3ButtonsOffset + 1] = (byte)(mask >> 16);
+		dataBuffer[config.Tab3ButtonsOffset + 2] = (byte)(mask >> 8);
+		dataBuffer[config.Tab3ButtonsOffset + 3] = (byte)mask;
 
-		dataBuffer[conp.Tab3FirstOptionOffset] = Convert.ToByte(cb_attr_llBack.Checked);
-		dataBuffer[conp.Tab3SecondOptionOffset] = Convert.ToByte(cb_attr_t_buy.Checked);
+		dataBuffer[config.Tab3FirstOptionOffset] = Convert.ToByte(cb_attr_llBack.Checked);
+		dataBuffer[config.Tab3SecondOptionOffset] = Convert.ToByte(cb_attr_t_buy.Checked);
 
-		num = getSelBit(clb_attr_primary);
+		mask = getSelBit(clb_attr_primary);
 
-		dataBuffer[conp.Tab4ButtonsOffset] = (byte)(num >> 24);
-		dataBuffer[conp.Tab4ButtonsOffset + 1] = (byte)(num >> 16);
-		dataBuffer[conp.Tab4ButtonsOffset + 2] = (byte)(num >> 8);
-		dataBuffer[conp.Tab4ButtonsOffset + 3] = (byte)num;
+		dataBuffer[config.Tab4ButtonsOffset] = (byte)(mask >> 24);
+		dataBuffer[config.Tab4ButtonsOffset + 1] = (byte)(mask >> 16);
+		dataBuffer[config.Tab4ButtonsOffset + 2] = (byte)(mask >> 8);
+		dataBuffer[config.Tab4ButtonsOffset + 3] = (byte)mask;
 
-		dataBuffer[conp.Tab4FirstOptionOffset] = Convert.ToByte(cb_attr_petplus.Checked);
-		dataBuffer[conp.Tab4SecondOptionOffset] = Convert.ToByte(cb_attr_petover.Checked);
+		dataBuffer[config.Tab4FirstOptionOffset] = Convert.ToByte(cb_attr_petplus.Checked);
+		dataBuffer[config.Tab4SecondOptionOffset] = Convert.ToByte(cb_attr_petover.Checked);
 
-		num = getSelBit(clb_attr_support);
+		mask = getSelBit(clb_attr_support);
 
-		dataBuffer[conp.Tab5ButtonsOffset] = (byte)(num >> 24);
-		dataBuffer[conp.Tab5ButtonsOffset + 1] = (byte)(num >> 16);
-		dataBuffer[conp.Tab5ButtonsOffset + 2] = (byte)(num >> 8);
-		dataBuffer[conp.Tab5ButtonsOffset + 3] = (byte)num;
+		dataBuffer[config.Tab5ButtonsOffset] = (byte)(mask >> 24);
+		dataBuffer[config.Tab5ButtonsOffset + 1] = (byte)(mask >> 16);
+		dataBuffer[config.Tab5ButtonsOffset + 2] = (byte)(mask >> 8);
+		dataBuffer[config.Tab5ButtonsOffset + 3] = (byte)mask;
 
-		dataBuffer[conp.Tab5FirstOptionOffset] = Convert.ToByte(cb_attr_hppos3.Checked);
-		dataBuffer[conp.Tab5SecondOptionOffset] = Convert.ToByte(cb_attr_mppos3.Checked);
+		dataBuffer[config.Tab5FirstOptionOffset] = Convert.ToByte(cb_attr_hppos3.Checked);
+		dataBuffer[config.Tab5SecondOptionOffset] = Convert.ToByte(cb_attr_mppos3.Checked);
 
-		dataBuffer[conp.Tab6FirstOptionOffset] = Convert.ToByte(cb_attr_service.Checked);
-		dataBuffer[conp.Tab6SecondOptionOffset] = Convert.ToByte(cb_attr_equip.Checked);
-		dataBuffer[conp.Tab6ThirdOptionOffset] = Convert.ToByte(cbAutoRelink.Checked);
+		dataBuffer[config.Tab6FirstOptionOffset] = Convert.ToByte(cb_attr_service.Checked);
+		dataBuffer[config.Tab6SecondOptionOffset] = Convert.ToByte(cb_attr_equip.Checked);
+		dataBuffer[config.Tab6ThirdOptionOffset] = Convert.ToByte(cbAutoRelink.Checked);
 		
 		// Only V2 with firmware 2.1 or more, or V3 with firmware 3.1 or more, receives the whole
 		// BlockLength-sized block. Every other version gets just the first ShortBlockLength bytes.
@@ -313,10 +313,10 @@ public sealed class SettingsPanel : UserControl
 		{
 			// BlockCopy throws ArgumentException if ShortBlockLength exceeds BlockLength, so the
 			// header must fit inside the full block.
-			byte[] array = new byte[conp.ShortBlockLength];
+			byte[] shortBlock = new byte[config.ShortBlockLength];
 
-			Buffer.BlockCopy(dataBuffer, 0, array, 0, conp.ShortBlockLength);
-			ConfigState.ConfigBlock = array;
+			Buffer.BlockCopy(dataBuffer, 0, shortBlock, 0, config.ShortBlockLength);
+			ConfigState.ConfigBlock = shortBlock;
 		}
 		// The stage is set to Saved before the notifier runs, so whatever the notifier triggers
 		// already sees the new payload and stage.
@@ -331,20 +331,20 @@ public sealed class SettingsPanel : UserControl
 	/// </summary>
 	private uint getSelBit(CheckedListBox target)
 	{
-		uint num = 0;
+		uint mask = 0;
 
-		foreach (object index in target.CheckedItems)
+		foreach (object item in target.CheckedItems)
 		{
-			int seled = Array.IndexOf(ConfigState.Data.Labels, index.ToString());
+			int bit = Array.IndexOf(ConfigState.Data.Labels, item.ToString());
 
-			num |= (uint)(1 << seled);
+			mask |= (uint)(1 << bit);
 		}
 
 		// Bit 0 is forced on even with nothing checked, so an empty list saves as 1, not 0. The
-		// reader in loadTeam never looks at bit 0.
-		num |= 1;
+		// reader in loadButtons never looks at bit 0.
+		mask |= 1;
 
-		return num;
+		return mask;
 	}
 
 	#region SwitchChanged
@@ -353,7 +353,7 @@ public sealed class SettingsPanel : UserControl
 	/// Each master switch enables or disables its tab's selector, two options and checklist, and
 	/// marks the config dirty.
 	/// </summary>
-	private void cb_attr1_SwitchChanged(object sender, EventArgs e)
+	private void GeneralTopCheck_SwitchChanged(object sender, EventArgs e)
 	{
 		configChanged = true;
 
@@ -365,7 +365,7 @@ public sealed class SettingsPanel : UserControl
 		clb_attr_skill_buttons.Enabled = isChecked;
 	}
 
-	private void cb_attr_hppos3_SwitchChanged(object sender, EventArgs e)
+	private void cb_attr_llpick_SwitchChanged(object sender, EventArgs e)
 	{
 		configChanged = true;
 
@@ -377,7 +377,7 @@ public sealed class SettingsPanel : UserControl
 		clb_attr_role_buttons.Enabled = isChecked;
 	}
 
-	private void cb_attr_mppos3_SwitchChanged(object sender, EventArgs e)
+	private void cb_attr_thBack_SwitchChanged(object sender, EventArgs e)
 	{
 		configChanged = true;
 
@@ -389,7 +389,7 @@ public sealed class SettingsPanel : UserControl
 		clb_attr_fun_buttons.Enabled = isChecked;
 	}
 
-	private void cb_attr_role_SwitchChanged(object sender, EventArgs e)
+	private void cb_attr_thmark_SwitchChanged(object sender, EventArgs e)
 	{
 		configChanged = true;
 
@@ -401,7 +401,7 @@ public sealed class SettingsPanel : UserControl
 		clb_attr_primary.Enabled = isChecked;
 	}
 
-	private void cb_attr_pet_SwitchChanged(object sender, EventArgs e)
+	private void cb_attr_prot_SwitchChanged(object sender, EventArgs e)
 	{
 		configChanged = true;
 
@@ -425,35 +425,35 @@ public sealed class SettingsPanel : UserControl
 	{
 		configChanged = true;
 
-		loadTeam(clb_attr_skill_buttons, ConfigState.TeamButtons[GeneralSelector.SelectedIndex], ConfigState.Data.Tab1Buttons);
+		loadButtons(clb_attr_skill_buttons, ConfigState.TeamButtons[GeneralSelector.SelectedIndex], ConfigState.Data.Tab1Buttons);
 	}
 
 	private void cob_attr_hpset_SelectedIndexChanged(object sender, EventArgs e)
 	{
 		configChanged = true;
 
-		loadTeam(clb_attr_role_buttons, ConfigState.TeamButtons[cob_attr_hpset.SelectedIndex], ConfigState.Data.Tab2Buttons);
+		loadButtons(clb_attr_role_buttons, ConfigState.TeamButtons[cob_attr_hpset.SelectedIndex], ConfigState.Data.Tab2Buttons);
 	}
 
 	private void cob_attr_mpset_SelectedIndexChanged(object sender, EventArgs e)
 	{
 		configChanged = true;
 
-		loadTeam(clb_attr_fun_buttons, ConfigState.TeamButtons[cob_attr_mpset.SelectedIndex], ConfigState.Data.Tab3Buttons);
+		loadButtons(clb_attr_fun_buttons, ConfigState.TeamButtons[cob_attr_mpset.SelectedIndex], ConfigState.Data.Tab3Buttons);
 	}
 
 	private void cob_attr_petset_SelectedIndexChanged(object sender, EventArgs e)
 	{
 		configChanged = true;
 
-		loadTeam(clb_attr_primary, ConfigState.TeamButtons[cob_attr_petset.SelectedIndex], ConfigState.Data.Tab4Buttons);
+		loadButtons(clb_attr_primary, ConfigState.TeamButtons[cob_attr_petset.SelectedIndex], ConfigState.Data.Tab4Buttons);
 	}
 
 	private void cob_attr_skill_buttons_SelectedIndexChanged(object sender, EventArgs e)
 	{
 		configChanged = true;
 
-		loadTeam(clb_attr_support, ConfigState.TeamButtons[cob_attr_skill_buttons.SelectedIndex], ConfigState.Data.Tab5Buttons);
+		loadButtons(clb_attr_support, ConfigState.TeamButtons[cob_attr_skill_buttons.SelectedIndex], ConfigState.Data.Tab5Buttons);
 	}
 	#endregion
 
@@ -552,7 +552,7 @@ public sealed class SettingsPanel : UserControl
 	#endregion
 
 	/// <summary>
-	/// The flag and highlight are cleared before saving. If saveTeam throws, the button still stops
+	/// The flag and highlight are cleared before saving. If saveConfig throws, the button still stops
 	/// flashing.
 	/// </summary>
 	private void mbAcceptConfig_Click(object sender, EventArgs e)
@@ -561,7 +561,7 @@ public sealed class SettingsPanel : UserControl
 
 		mbAcceptConfig.Highlight = false;
 
-		saveTeam();
+		saveConfig();
 	}
 
 	#region Windows Component Dispose & Init
@@ -758,7 +758,7 @@ public sealed class SettingsPanel : UserControl
 		GeneralTopCheck.TabIndex = 14;
 		GeneralTopCheck.Text = "技能智能优化";
 		GeneralTopCheck.UseVisualStyleBackColor = false;
-		GeneralTopCheck.CheckedChanged += new EventHandler(cb_attr1_SwitchChanged);
+		GeneralTopCheck.CheckedChanged += new EventHandler(GeneralTopCheck_SwitchChanged);
 		// 
 		// metroLabel13
 		// 
@@ -911,7 +911,7 @@ public sealed class SettingsPanel : UserControl
 		cb_attr_llpick.TabIndex = 23;
 		cb_attr_llpick.Text = "之前使用铁头盔经验标记";
 		cb_attr_llpick.UseVisualStyleBackColor = false;
-		cb_attr_llpick.CheckedChanged += new EventHandler(cb_attr_hppos3_SwitchChanged);
+		cb_attr_llpick.CheckedChanged += new EventHandler(cb_attr_llpick_SwitchChanged);
 		// 
 		// tbel_attr_hppos3
 		// 
@@ -1064,7 +1064,7 @@ public sealed class SettingsPanel : UserControl
 		cb_attr_thBack.TabIndex = 32;
 		cb_attr_thBack.Text = "宠物送仓自救";
 		cb_attr_thBack.UseVisualStyleBackColor = false;
-		cb_attr_thBack.CheckedChanged += new EventHandler(cb_attr_mppos3_SwitchChanged);
+		cb_attr_thBack.CheckedChanged += new EventHandler(cb_attr_thBack_SwitchChanged);
 		// 
 		// tbel_attr_mppos
 		// 
@@ -1218,7 +1218,7 @@ public sealed class SettingsPanel : UserControl
 		cb_attr_thmark.TabIndex = 41;
 		cb_attr_thmark.Text = "记录料理宠物";
 		cb_attr_thmark.UseVisualStyleBackColor = false;
-		cb_attr_thmark.CheckedChanged += new EventHandler(cb_attr_role_SwitchChanged);
+		cb_attr_thmark.CheckedChanged += new EventHandler(cb_attr_thmark_SwitchChanged);
 		// 
 		// metroLabel25
 		// 
@@ -1370,7 +1370,7 @@ public sealed class SettingsPanel : UserControl
 		cb_attr_prot.TabIndex = 50;
 		cb_attr_prot.Text = "启用扩展功能";
 		cb_attr_prot.UseVisualStyleBackColor = false;
-		cb_attr_prot.CheckedChanged += new EventHandler(cb_attr_pet_SwitchChanged);
+		cb_attr_prot.CheckedChanged += new EventHandler(cb_attr_prot_SwitchChanged);
 		// 
 		// metroLabel30
 		// 
