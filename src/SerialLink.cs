@@ -20,18 +20,13 @@ public sealed class SerialLink
     /// <summary>
     /// Parser state is static, so every SerialLink instance shares the frame in progress.
     /// </summary>
-    static Byte[] Rbuf;
-    static
-   int status;
+    static Byte[] payload;
+    static int status;
 
-    static
-   int Data1;
-    static
-   int len;
-    static
-       int size;
-    static
-   byte sum;
+    static int payloadIndex;
+    static int command;
+    static int size;
+    static byte sum;
     public List<FrameMessage> pendingCommands = new List<FrameMessage>();
 
     /// <summary>
@@ -57,10 +52,10 @@ public sealed class SerialLink
                 if (data == 0xbb)
                 {
                     status = 1;
-                    len = 0;
+                    command = 0;
                     size = 0;
                     sum = 0;
-                    Data1 = 0;
+                    payloadIndex = 0;
                 }
                 break;
             case 1:
@@ -92,35 +87,35 @@ public sealed class SerialLink
                 break;
             case 4:
                 size += data;
-                // When size is 0, Rbuf keeps the previous frame's buffer, and the byte after the
-                // command is taken as the checksum.
+                // When size is 0, payload keeps the previous frame's buffer, and the byte after
+                // the command is taken as the checksum.
                 if (size > 0)
                 {
-                    Rbuf = new Byte[size];
+                    payload = new Byte[size];
                 }
                 status = 5;
                 break;
             case 5:
-                // len holds the command byte, not a length. It counts toward the checksum.
-                len = data;
+                // The command byte counts toward the checksum.
+                command = data;
                 sum += data;
                 status = 6;
                 break;
 
             case 6:
-                if (Data1 < size)
+                if (payloadIndex < size)
                 {
                     sum += data;
-                    Rbuf[Data1] = data;
-                    Data1++;
+                    payload[payloadIndex] = data;
+                    payloadIndex++;
                 }
-                else if (Data1 == size)
+                else if (payloadIndex == size)
                 {
                     // A frame with a bad checksum is dropped without a reply. The parser resets
                     // either way.
-                    if ((byte)((uint)(sum + data)) == 0)
+                    if ((byte)(sum + data) == 0)
                     {
-                        switch ((char)len)
+                        switch ((char)command)
                         {
                             case '@':
                                 System.Console.WriteLine(@"
@@ -141,22 +136,22 @@ public sealed class SerialLink
                                 break;
                             case 'C':
                                 ConfigState.VersionRead = true;
-                                double figures = (int)Rbuf[0];
-                                double turned = (int)Rbuf[1];
+                                double whole = payload[0];
+                                double fraction = payload[1];
                                 // The first byte is the whole part and the second byte the
                                 // fraction. For example, 3,5 gives 3.05, 3,50 gives 3.5, and 3,125
                                 // gives 3.125.
-                                ConfigState.SetFirmwareVersion(figures + turned / (turned >= 100 ? 1000 : 100));
+                                ConfigState.SetFirmwareVersion(whole + fraction / (fraction >= 100 ? 1000 : 100));
                                 ConfigState.Controller.RunStateMachine();
                                 break;
                             case 'E':
                                 ConfigState.ConfigRead = true;
-                                ConfigState.Data.ReadBlock(Rbuf);
+                                ConfigState.Data.ReadBlock(payload);
                                 ConfigState.Controller.RunStateMachine();
                                 break;
                             case 'F':
                                 ConfigState.TeamButtonsRead = true;
-                                ConfigState.Controller.PackWords(Rbuf, size);
+                                ConfigState.Controller.PackWords(payload, size);
                                 ConfigState.Controller.RunStateMachine();
                                 break;
                             case 'I':
@@ -183,9 +178,9 @@ public sealed class SerialLink
                         }
                     }
                     status = 0;
-                    len = 0;
+                    command = 0;
                     size = 0;
-                    Data1 = 0;
+                    payloadIndex = 0;
                     sum = 0;
                 }
                 break;
@@ -298,7 +293,7 @@ public sealed class SerialLink
 
         // An empty frame is always 7 bytes. For example, command 0x49 is sent as BB 44 C4 00 00 49
         // B7.
-        byte[] ST = { 0xbb, 0x44, 0xc4 };
+        byte[] header = { 0xbb, 0x44, 0xc4 };
         byte[] write_data = null;
         int sum = 0;
 
@@ -314,7 +309,7 @@ public sealed class SerialLink
         // Two's complement of the sum, keeping the low byte, so the sum plus the checksum is 0 mod
         // 256.
         write_data[write_data.Length - 1] = (byte)(~sum + 1);
-        Buffer.BlockCopy(ST, 0, write_data, 0, 3);
+        Buffer.BlockCopy(header, 0, write_data, 0, 3);
         try
         {
             port.Write(write_data, 0, write_data.Length);
@@ -332,7 +327,7 @@ public sealed class SerialLink
             return;
         }
 
-        byte[] ST = { 0xbb, 0x44, 0xc4 };
+        byte[] header = { 0xbb, 0x44, 0xc4 };
         byte[] write_data = null;
         int count, sum = 0;
         int idx = 0;
@@ -351,7 +346,7 @@ public sealed class SerialLink
 
         write_data[write_data.Length - 1] = (byte)(~sum + 1);
 
-        Buffer.BlockCopy(ST, 0, write_data, 0, 3);
+        Buffer.BlockCopy(header, 0, write_data, 0, 3);
         try
         {
             port.Write(write_data, 0, write_data.Length);
