@@ -17,18 +17,18 @@ public sealed class HighlightCheckedListBox : CheckedListBox
     protected override void OnDrawItem(DrawItemEventArgs e)
     {
 
-        // The bounds are copied and only the back color is replaced. An index of -1 is never in
-        // CheckedIndices, so it gets the window color.
-        var dieia = new DrawItemEventArgs(
+        // Only the back color is replaced. An index of -1 is never in CheckedIndices, so it gets
+        // the window color.
+        var highlighted = new DrawItemEventArgs(
                         e.Graphics,
                         e.Font,
-                        new Rectangle(e.Bounds.Location, e.Bounds.Size),
+                        e.Bounds,
                         e.Index,
                         e.State,
                         e.ForeColor,
                         (CheckedIndices.Contains(e.Index)) ? Color.Red : SystemColors.Window);
 
-        base.OnDrawItem(dieia);
+        base.OnDrawItem(highlighted);
     }
     protected override void OnPaint(PaintEventArgs e)
     {

@@ -309,7 +309,7 @@ public sealed class SerialLink
         // Two's complement of the sum, keeping the low byte, so the sum plus the checksum is 0 mod
         // 256.
         write_data[write_data.Length - 1] = (byte)(~sum + 1);
-        Buffer.BlockCopy(header, 0, write_data, 0, 3);
+        Buffer.BlockCopy(header, 0, write_data, 0, header.Length);
         try
         {
             port.Write(write_data, 0, write_data.Length);
@@ -346,7 +346,7 @@ public sealed class SerialLink
 
         write_data[write_data.Length - 1] = (byte)(~sum + 1);
 
-        Buffer.BlockCopy(header, 0, write_data, 0, 3);
+        Buffer.BlockCopy(header, 0, write_data, 0, header.Length);
         try
         {
             port.Write(write_data, 0, write_data.Length);

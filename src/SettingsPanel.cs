@@ -318,7 +318,7 @@ public sealed class SettingsPanel : UserControl
 			Buffer.BlockCopy(dataBuffer, 0, shortBlock, 0, config.ShortBlockLength);
 			ConfigState.ConfigBlock = shortBlock;
 		}
-		// The stage is set to Saved before the notifier runs, so whatever the notifier triggers
+		// The stage is set to Saved before the controller runs, so whatever the controller triggers
 		// already sees the new payload and stage.
 		ConfigState.SetStage(ConfigState.ConfigStage.Saved);
 		ConfigState.Controller.SendConfigBlock();

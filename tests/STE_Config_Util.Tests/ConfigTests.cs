@@ -5,7 +5,7 @@ using Xunit;
 public sealed class ConfigTests : Harness
 {
     /// <summary>
-    /// The switches alternate in the order saveTeam writes them, the teams and masks all differ,
+    /// The switches alternate in the order saveConfig writes them, the teams and masks all differ,
     /// each mask has bit 0 set, as the save always sets it, and the fourth has its top bit set.
     /// </summary>
     private static readonly byte[] Block =
